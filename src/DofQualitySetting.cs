@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public enum DofQualitySetting
+{
+    Low,
+    Medium,
+    High
+}

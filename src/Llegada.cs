@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Llegada : MonoBehaviour {
+
+	public GameObject NaveVerdad;
+	
+	
+	public virtual void Start (){
+	Invoke("Activate", 2);
+	}
+	
+	public virtual void Activate (){
+	NaveVerdad.SetActiveRecursively(true);
+	Destroy(gameObject);
+	}
+}

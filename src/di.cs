@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class di : MonoBehaviour {
+
+	public GameObject NaveVerdad;
+	
+	public virtual void Start (){
+	Invoke("Activate", 2);
+	}
+	
+	public virtual void Activate (){
+	NaveVerdad.SetActiveRecursively(true);
+	Destroy(gameObject);
+	}
+}

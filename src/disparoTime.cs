@@ -1,0 +1,34 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class disparoTime : MonoBehaviour {
+	public static bool dispara=true;
+	public Transform bullitPrefab;
+	public Rigidbody projectile;
+	public float TimeStarShoot=5;
+	public float TimeShot=0.5f;
+	
+	public virtual void Start () {
+		Invoke("Shoot",TimeStarShoot);
+		dispara=true;
+	}
+	
+	public virtual void Shoot () {
+		if(dispara==true){
+			if(Pulselectro.electrostop==false)
+			BalaOnline();
+			dispara=false;
+			StartCoroutine(Otro());
+		}
+	}
+	
+	public virtual IEnumerator Otro () {
+		dispara=true;
+		yield return new WaitForSeconds(TimeShot);
+		Shoot();
+	}
+	
+	public virtual void BalaOnline () {
+		Instantiate(projectile, bullitPrefab.position, bullitPrefab.rotation);
+	}
+}

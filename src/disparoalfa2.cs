@@ -1,0 +1,41 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class disparoalfa2 : MonoBehaviour {
+	public static bool dispara=true;
+	public Transform bullitPrefab;
+	public Rigidbody projectile;
+	public float TimeShot=0.5f;
+	public GameObject Navy;
+	
+	public virtual void Start () {
+		dispara=true;
+	}
+	
+	public virtual void Shoot () {
+		if(dispara==true){
+			if(Pulselectro.electrostop==false)
+			BalaOnline();
+			dispara=false;
+			StartCoroutine(Otro());
+		}
+	}
+	
+	public virtual IEnumerator Otro () {
+		dispara=true;
+		yield return new WaitForSeconds(TimeShot);
+		Shoot();
+	}
+	
+	public virtual void BalaOnline () {
+		Instantiate(projectile, bullitPrefab.position, bullitPrefab.rotation);
+	}
+	
+	public virtual void noShoot () {
+		dispara = false;
+	}
+	
+	public virtual void InstantiateSpace () {
+		Instantiate(Navy,transform.position,transform.rotation);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class shainaShoot : MonoBehaviour
+{
+    public shainaShoot()
+    {
+    }
+
+    public GameObject Bala = default(GameObject);
+
+    public GameObject Plantas = default(GameObject);
+
+    public IEnumerator Shoot()
+    {
+        Instantiate(Bala, Plantas.transform.position, Quaternion.identity);
+        yield return new WaitForSeconds(2f);
+        Destroy(gameObject);
+    }
+
+    public void Main()
+    {
+    }
+}
