@@ -1,0 +1,110 @@
+// Stand-in of the Unity engine: Time, Input, Screen, Application, PlayerPrefs and Physics. Input
+// answers for what the host holds and presses. Not the engine.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float deltaTime;
+        public static float time;
+        public static float timeScale = 1;
+        public static float realtimeSinceStartup;
+        public static int frameCount;
+    }
+
+    public static class Input
+    {
+        internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>(StringComparer.OrdinalIgnoreCase);
+        internal static readonly HashSet<string> down = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public static float GetAxis(string axisName) { float v; axes.TryGetValue(axisName, out v); return v; }
+        public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
+        public static bool GetButton(string buttonName) { return down.Contains(buttonName); }
+        public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
+        public static bool GetKeyDown(string name) { return down.Contains(name); }
+        public static bool GetKey(string name) { return down.Contains(name); }
+        public static bool anyKey { get { return down.Count > 0; } }
+        public static bool anyKeyDown { get { return down.Count > 0; } }
+    }
+
+    public static class Screen
+    {
+        public static int width = 1024;
+        public static int height = 768;
+        public static bool showCursor = true;
+        public static bool lockCursor;
+    }
+
+    public static class Application
+    {
+        public static int loadedLevel;
+        public static string loadedLevelName = string.Empty;
+        public static bool isPlaying = true;
+        /// <summary>Builds level n at the end of the frame, through the builder the host registered.</summary>
+        public static void LoadLevel(int index) { Host.pendingLevel = index; }
+        public static void Quit() { Host.quit = true; }
+    }
+
+    public static class PlayerPrefs
+    {
+        static readonly Dictionary<string, object> keys = new Dictionary<string, object>();
+        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key, int defaultValue) { object v; return keys.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
+        public static void SetInt(string key, int value) { keys[key] = value; }
+        public static float GetFloat(string key) { return GetFloat(key, 0); }
+        public static float GetFloat(string key, float defaultValue) { object v; return keys.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
+        public static void SetFloat(string key, float value) { keys[key] = value; }
+        public static string GetString(string key) { return GetString(key, string.Empty); }
+        public static string GetString(string key, string defaultValue) { object v; return keys.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
+        public static void SetString(string key, string value) { keys[key] = value; }
+        public static bool HasKey(string key) { return keys.ContainsKey(key); }
+        public static void DeleteKey(string key) { keys.Remove(key); }
+        public static void DeleteAll() { keys.Clear(); }
+        public static void Save() { }
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider;
+        public Vector3 point;
+        public float distance;
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+    }
+
+    public static class Physics
+    {
+        /// <summary>Finds the nearest collider box the ray meets within the distance.</summary>
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
+        {
+            hitInfo = new RaycastHit();
+            Vector3 d = direction.normalized;
+            float best = distance;
+            foreach (Collider c in Host.LiveColliders())
+            {
+                Vector3 min, max;
+                Host.Box(c, out min, out max);
+                float t0 = 0, t1 = best;
+                if (!Slab(origin.x, d.x, min.x, max.x, ref t0, ref t1) || !Slab(origin.y, d.y, min.y, max.y, ref t0, ref t1)
+                    || !Slab(origin.z, d.z, min.z, max.z, ref t0, ref t1)) continue;
+                best = t0;
+                hitInfo = new RaycastHit { collider = c, distance = t0, point = origin + d * t0 };
+            }
+            return hitInfo.collider != null;
+        }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
+        {
+            RaycastHit hit;
+            return Raycast(origin, direction, out hit, distance);
+        }
+
+        static bool Slab(float o, float d, float min, float max, ref float t0, ref float t1)
+        {
+            if (Math.Abs(d) < 1e-9f) return o >= min && o <= max;
+            float a = (min - o) / d, b = (max - o) / d;
+            if (a > b) { float t = a; a = b; b = t; }
+            t0 = Math.Max(t0, a); t1 = Math.Min(t1, b);
+            return t0 <= t1;
+        }
+    }
+}

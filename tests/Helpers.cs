@@ -1,0 +1,55 @@
+// Test helpers: tests run one after another, since the engine stand-in and the scripts keep static
+// state; each test sets the statics and PlayerPrefs it relies on.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Game
+{
+    /// <summary>Empties the engine, the stored keys and the scripts' shared flags.</summary>
+    public static void Reset(int language = 0)
+    {
+        Host.Reset();
+        PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetInt("IdiomaSelect", language);
+        AudioListener.volume = 1; AudioListener.pause = false;
+        QualitySettings.currentLevel = QualityLevel.Good;
+        videoone.ok = false; videotwo.ok = false; SelectIdioma.idiomalisto = false;
+        MainMenu2.Scoreboardbool = false; FadeOut.alphaFadeValue = 0;
+        Menu_GUIENG.mySpaceSelect = 0; Menu_GUIES.mySpaceSelect = 0;
+        Playerscript.Lives = 3; Playerscript.GameOvers = 0; Playerscript.Score = 0;
+        Playerscript.activarshoot2 = Playerscript.activarshoot3 = Playerscript.activarshoot4 = false;
+        Playerscript.activarshoot5 = Playerscript.activarshoot6 = Playerscript.activarshoot7 = Playerscript.activarshoot8 = false;
+        Pulselectro.electrostop = Pulselectro.electrostopTwo = false;
+        TerrainMove.nomove3 = true;
+        scoreBoard.kills = 0; scoreBoard.titeleaScore = false; Bullet.Sprees = 0;
+        MedalManager.OnceSpree = MedalManager.OnceKillingFrenzy = MedalManager.OnceRunningRiot = true;
+        MedalManager.OnceRampage = MedalManager.OnceUntouchable = true;
+        Random.InitState(1);
+    }
+
+    /// <summary>Resets and opens one of the example's levels, in the given language.</summary>
+    public static void Open(int level, int language = 0)
+    {
+        Reset(language);
+        Levels.Register();
+        Host.Open(level);
+    }
+
+    /// <summary>Resets and lays out a scene of the test's own, as level 9.</summary>
+    public static void Scene(System.Action build, int language = 0)
+    {
+        Reset(language);
+        Host.Register(9, build);
+        Host.Open(9);
+    }
+
+    public static string[] Texts() { return Host.Screen.Select(e => e.text).ToArray(); }
+    public static bool Shows(string text) { return Texts().Contains(text); }
+
+    public static void Click(string text) { Host.Click(text); Host.Step(); }
+    public static void Press(string name) { Host.Press(name); Host.Step(); }
+    public static void Seconds(float s) { Host.Frames((int)System.Math.Round(s * 60)); }
+}
