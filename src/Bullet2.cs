@@ -43,7 +43,7 @@ public class Bullet2 : MonoBehaviour {
 
 	 public void AddScore(){
 		scoreBoard.kills += 1;
-		Sprees += 1;
+		Bullet.Sprees += 1;
 
 	}
 }

@@ -53,3 +53,25 @@ static class Game
     public static void Press(string name) { Host.Press(name); Host.Step(); }
     public static void Seconds(float s) { Host.Frames((int)System.Math.Round(s * 60)); }
 }
+
+static class Level
+{
+    public static GameObject Player { get { return GameObject.Find("Player"); } }
+    public static Playerscript Ship { get { return Player.GetComponent<Playerscript>(); } }
+
+    /// <summary>Puts a tagged trigger box where the player is, as a shot or a ship that hits it.</summary>
+    public static GameObject Hit(string tag, Vector3? at = null)
+    {
+        GameObject g = Levels.Make(tag, null, true, at ?? Player.transform.position, new Vector3(0.05f, 0.05f, 0.05f));
+        g.tag = tag;
+        g.AddComponent<Collider>().isTrigger = true;
+        return g;
+    }
+
+    public static int Count(string name) { return Host.Objects.Count(g => g.name == name); }
+
+    public static T Private<T>(object target, string field)
+    {
+        return (T)target.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(target);
+    }
+}

@@ -39,6 +39,8 @@ namespace UnityEngine
 
         /// <summary>What the last frame's GUI calls showed, in order.</summary>
         public static IReadOnlyList<GUIEntry> Screen { get; private set; } = new List<GUIEntry>();
+        /// <summary>The live, active objects of the scene.</summary>
+        public static IEnumerable<GameObject> Objects { get { return objects.Where(g => g.Live).ToArray(); } }
         /// <summary>True once the game has called Application.Quit.</summary>
         public static bool Quitted { get { return quit; } }
 
