@@ -22,13 +22,13 @@ public class BulletLookTorreta : MonoBehaviour {
 public void FixedUpdate(){
 		float distance = Vector3.Distance(_target.transform.position, transform.position);
 	
-		if(distance < nDistMax & !isActive)
+		if(distance > nDistMax & !isActive)
 		{
 			dispara = false;
 			isActive = true;
 			
 		}
-		else if(distance > nDistMax & isActive)
+		else if(distance < nDistMax & isActive)
 		{
 			StartCoroutine(otro());
 		

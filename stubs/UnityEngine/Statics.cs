@@ -74,7 +74,7 @@ namespace UnityEngine
 
     public static class Physics
     {
-        /// <summary>Finds the nearest collider box the ray meets within the distance.</summary>
+        /// <summary>Finds the nearest collider box the ray meets within the distance; a box around the origin is not met.</summary>
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
         {
             hitInfo = new RaycastHit();
@@ -84,6 +84,7 @@ namespace UnityEngine
             {
                 Vector3 min, max;
                 Host.Box(c, out min, out max);
+                if (origin.x > min.x && origin.x < max.x && origin.y > min.y && origin.y < max.y && origin.z > min.z && origin.z < max.z) continue;
                 float t0 = 0, t1 = best;
                 if (!Slab(origin.x, d.x, min.x, max.x, ref t0, ref t1) || !Slab(origin.y, d.y, min.y, max.y, ref t0, ref t1)
                     || !Slab(origin.z, d.z, min.z, max.z, ref t0, ref t1)) continue;
