@@ -75,3 +75,49 @@ static class Level
         return (T)target.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(target);
     }
 }
+
+/// <summary>Lays scripts of the game into the example's level 4, as the scene would hold them.</summary>
+static class Arena
+{
+    public static void Open()
+    {
+        Game.Open(4);
+        Host.Step();
+    }
+
+    /// <summary>An object with a trigger box, a sound source, a renderer and the script, its art and objects filled.</summary>
+    public static T Add<T>(Vector3 position, string tag = null, System.Action<T> setup = null) where T : Component
+    {
+        GameObject g = Levels.Make(typeof(T).Name, null, true, position, new Vector3(0.1f, 0.1f, 0.1f));
+        if (tag != null) g.tag = tag;
+        g.AddComponent<Collider>().isTrigger = true;
+        g.AddComponent<AudioSource>();
+        g.AddComponent<Renderer>();
+        T script = g.AddComponent<T>();
+        if (setup != null) setup(script);
+        Levels.Fill(script);
+        return script;
+    }
+
+    /// <summary>A blank object that shows: it has a renderer.</summary>
+    public static GameObject Shown(string name, bool active = false)
+    {
+        GameObject g = Levels.Make(name, null, active);
+        g.AddComponent<Renderer>();
+        return g;
+    }
+
+    /// <summary>A prefab shot with a rigidbody and a trigger box.</summary>
+    public static GameObject Shot(string name)
+    {
+        GameObject g = Levels.Prefab(name, new Vector3(0.05f, 0.05f, 0.05f));
+        g.AddComponent<Rigidbody>();
+        g.AddComponent<Collider>().isTrigger = true;
+        return g;
+    }
+
+    public static GameObject Alfa()
+    {
+        return Object.Instantiate(GameObject.Find("Terrain").GetComponent<TerrainMove>().Enemy1, new Vector3(0, -1, 5), Quaternion.identity) as GameObject;
+    }
+}
