@@ -13,7 +13,7 @@ namespace UnityEngine
     public static class Host
     {
         public const float FrameTime = 1f / 60f;
-        const float Epsilon = 1e-4f;
+        const double Epsilon = 1e-6;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Object> destroyQueue = new List<Object>();
@@ -33,9 +33,10 @@ namespace UnityEngine
         static string click, typed;
         static float? slide;
         static int frame;
+        static double clock;
 
-        sealed class Timed { public MonoBehaviour owner; public string method; public Action action; public float at; }
-        sealed class Routine { public MonoBehaviour owner; public IEnumerator body; public float at; public int after; public Coroutine wait; public Coroutine handle; }
+        sealed class Timed { public MonoBehaviour owner; public string method; public Action action; public double at; }
+        sealed class Routine { public MonoBehaviour owner; public IEnumerator body; public double at; public int after; public Coroutine wait; public Coroutine handle; }
 
         /// <summary>What the last frame's GUI calls showed, in order.</summary>
         public static IReadOnlyList<GUIEntry> Screen { get; private set; } = new List<GUIEntry>();
@@ -63,7 +64,7 @@ namespace UnityEngine
         {
             Clear();
             levels.Clear();
-            Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
+            clock = 0; Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
             Input.axes.Clear(); Input.down.Clear(); nextDown.Clear();
             click = typed = null; slide = null; quit = false; pendingLevel = null;
             Screen = new List<GUIEntry>();
@@ -95,7 +96,8 @@ namespace UnityEngine
             frame++;
             Time.frameCount = frame;
             Time.deltaTime = FrameTime * Time.timeScale;
-            Time.time += Time.deltaTime;
+            clock += FrameTime * (double)Time.timeScale;
+            Time.time = (float)clock;
             Time.realtimeSinceStartup += FrameTime;
             Input.down.Clear(); Input.down.UnionWith(nextDown); nextDown.Clear();
 
@@ -210,12 +212,12 @@ namespace UnityEngine
 
         internal static void Invoke(MonoBehaviour owner, string method, float delay)
         {
-            timers.Add(new Timed { owner = owner, method = method, at = Time.time + delay });
+            timers.Add(new Timed { owner = owner, method = method, at = clock + delay });
         }
 
         internal static void Later(float delay, Action action)
         {
-            timers.Add(new Timed { action = action, at = Time.time + delay });
+            timers.Add(new Timed { action = action, at = clock + delay });
         }
 
         internal static void CancelInvoke(MonoBehaviour owner, string method)
@@ -227,8 +229,8 @@ namespace UnityEngine
         {
             foreach (Timed t in timers.ToArray())
             {
-                if (t.owner != null && (t.owner.destroyed || t.owner.gameObject.destroyed)) { timers.Remove(t); continue; }
-                if (Time.time + Epsilon < t.at || (t.owner != null && !t.owner.gameObject.Live) || !timers.Contains(t)) continue;
+                if (t.owner is object && (t.owner.destroyed || t.owner.gameObject.destroyed)) { timers.Remove(t); continue; }
+                if (clock + Epsilon < t.at || (t.owner is object && !t.owner.gameObject.Live) || !timers.Contains(t)) continue;
                 timers.Remove(t);
                 if (t.action != null) t.action();
                 else Call(t.owner, t.method, null, true);
@@ -254,7 +256,7 @@ namespace UnityEngine
             object y = r.body.Current;
             r.after = frame;
             r.wait = y as Coroutine;
-            r.at = y is WaitForSeconds ? Time.time + ((WaitForSeconds)y).seconds : 0;
+            r.at = y is WaitForSeconds ? clock + ((WaitForSeconds)y).seconds : 0;
         }
 
         static void RunRoutines()
@@ -262,7 +264,7 @@ namespace UnityEngine
             foreach (Routine r in routines.ToArray())
             {
                 if (r.owner.destroyed || r.owner.gameObject.destroyed) { routines.Remove(r); continue; }
-                if (!r.owner.gameObject.Live || frame <= r.after || Time.time + Epsilon < r.at || (r.wait != null && !r.wait.done)) continue;
+                if (!r.owner.gameObject.Live || frame <= r.after || clock + Epsilon < r.at || (r.wait != null && !r.wait.done)) continue;
                 if (!routines.Contains(r)) continue;
                 Advance(r);
                 if (r.handle.done) routines.Remove(r);
