@@ -20,7 +20,8 @@ namespace UnityEngine
         internal static readonly HashSet<string> down = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public static float GetAxis(string axisName) { float v; axes.TryGetValue(axisName, out v); return v; }
         public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
-        public static bool GetButton(string buttonName) { return down.Contains(buttonName); }
+        /// <summary>True on a press, and while the axis of that name is held away from 0, as a held key.</summary>
+        public static bool GetButton(string buttonName) { return down.Contains(buttonName) || GetAxis(buttonName) != 0; }
         public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
         public static bool GetKeyDown(string name) { return down.Contains(name); }
         public static bool GetKey(string name) { return down.Contains(name); }
