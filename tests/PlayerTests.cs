@@ -85,14 +85,10 @@ public class PlayerTests
     [Fact]
     public void BulletsHitEnemiesCountAKillAndASpreeAndGo()
     {
-        Game.Open(4);
-        Host.Step();
         foreach (var kind in new[] { typeof(Bullet), typeof(Bullet2) })
         {
-            Game.Reset();
-            Levels.Register();
-            Host.Open(4);
-            GameObject enemy = Object.Instantiate(GameObject.Find("Terrain").GetComponent<TerrainMove>().Enemy1, new Vector3(0, -1, 1), Quaternion.identity) as GameObject;
+            Game.Open(4);
+            GameObject enemy = Arena.Alfa();
             Host.Step();
             enemy.transform.position = new Vector3(0, -1, 1);
             GameObject shot = Levels.Make("Shot", null, true, new Vector3(0, -1, 0.8f), new Vector3(0.02f, 0.05f, 0.05f));
@@ -228,7 +224,7 @@ public class PlayerTests
         Host.Step();
         Level.Ship.energy = 1f;
         Game.Press("Fire3");
-        GameObject enemy = Object.Instantiate(GameObject.Find("Terrain").GetComponent<TerrainMove>().Enemy1, new Vector3(0, -1, 3), Quaternion.identity) as GameObject;
+        GameObject enemy = Arena.Alfa();
         var enemyy = enemy.GetComponent<Enemyy>();
         enemyy.MaxLive = 1000;
         Host.Step();
@@ -281,7 +277,7 @@ public class PlayerTests
     {
         Game.Open(4);
         Host.Step();
-        GameObject enemy = Object.Instantiate(GameObject.Find("Terrain").GetComponent<TerrainMove>().Enemy1, new Vector3(0, -1, 3), Quaternion.identity) as GameObject;
+        GameObject enemy = Arena.Alfa();
         var enemyy = enemy.GetComponent<Enemyy>();
         enemyy.MaxLive = 2000;
         Host.Step();
@@ -373,7 +369,7 @@ public class PlayerTests
         Game.Open(4);
         Host.Step();
         Enemyy.medalOne = Enemyy.medaltwo = Enemyy.OneActive = Enemyy.DoubleActive = false;
-        var enemy = (Object.Instantiate(GameObject.Find("Terrain").GetComponent<TerrainMove>().Enemy1, Vector3.zero, Quaternion.identity) as GameObject).GetComponent<Enemyy>();
+        var enemy = Arena.Alfa().GetComponent<Enemyy>();
         Host.Step();
         enemy.SendMessage("live", 50);
         Host.Step();

@@ -95,9 +95,11 @@ namespace UnityEngine
         /// <summary>
         /// Calls, on each MonoBehaviour of this object, the method of that name (any access) that
         /// takes the argument given; a method returning IEnumerator is started as a coroutine.
+        /// Messages are not sent to inactive objects.
         /// </summary>
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
+            if (!Live) return;
             bool received = false;
             foreach (var mb in components.OfType<MonoBehaviour>().ToArray())
                 if (!mb.destroyed && Host.Call(mb, methodName, value)) received = true;
