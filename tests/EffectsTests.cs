@@ -9,7 +9,7 @@ public class EffectsTests
         Rotator rotator = null;
         Game.Scene(() => rotator = Levels.Make("Wheel").AddComponent<Rotator>());
         Host.Frames(60);
-        Assert.Equal(20f, rotator.transform.eulerAngles.x, 1);
+        Assert.Equal(20f, rotator.transform.rotation.eulerAngles.x, 1);
     }
 }
 
@@ -154,15 +154,15 @@ public class SceneEffectTests
             scale = Levels.Make("Grow").AddComponent<Scalador>();
         });
         Host.Frames(60);
-        Assert.Equal(20f, turner.transform.eulerAngles.y, 1);
-        Assert.Equal(61f, swing.transform.eulerAngles.y, 1);
-        Assert.Equal(180f, look.transform.eulerAngles.y, 1);
-        Assert.Equal(90f, lookMissile.transform.eulerAngles.y, 1);
+        Assert.Equal(20f, turner.transform.rotation.eulerAngles.y, 1);
+        Assert.Equal(61f, swing.transform.rotation.eulerAngles.y, 1);
+        Assert.Equal(180f, look.transform.rotation.eulerAngles.y, 1);
+        Assert.Equal(90f, lookMissile.transform.rotation.eulerAngles.y, 1);
         Assert.Equal(3f, scale.transform.localScale.x, 1);
         Game.Seconds(9);
-        float top = swing.transform.eulerAngles.y;
+        float top = swing.transform.rotation.eulerAngles.y;
         Game.Seconds(1.1f);
-        Assert.True(swing.transform.eulerAngles.y < top);
+        Assert.True(swing.transform.rotation.eulerAngles.y < top);
     }
 
     [Fact]

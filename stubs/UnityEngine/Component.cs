@@ -63,6 +63,5 @@ namespace UnityEngine
         /// <summary>Runs the routine at once up to its first yield, then on from frame to frame.</summary>
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-        public void StopAllCoroutines() { Host.StopCoroutines(this); }
     }
 }

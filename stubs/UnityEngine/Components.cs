@@ -18,7 +18,6 @@ namespace UnityEngine
     {
         public Texture2D() { }
         public Texture2D(string name) { this.name = name; }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
     }
 
     /// <summary>A movie placeholder: Play/Stop/isPlaying over its duration in scaled time.</summary>
@@ -29,9 +28,7 @@ namespace UnityEngine
         public MovieTexture(string name, float duration) { this.name = name; this.duration = duration; }
         public void Play() { startedAt = Time.time; }
         public void Stop() { startedAt = float.NaN; }
-        public void Pause() { Stop(); }
         public bool isPlaying { get { return !float.IsNaN(startedAt) && Time.time - startedAt < duration; } }
-        public AudioClip audioClip;
     }
 
     public class AudioClip : Object
@@ -76,40 +73,30 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public Material material = new Material();
-        public Material sharedMaterial { get { return material; } set { material = value; } }
     }
 
     public class Camera : Behaviour
     {
         public float fieldOfView = 60;
         public float farClipPlane = 1000;
-        public float nearClipPlane = 0.3f;
-        public float depth;
-        public int cullingMask = -1;
-        public static Camera main { get { var g = GameObject.FindWithTag("MainCamera"); return g == null ? null : g.camera; } }
     }
 
     public class Light : Behaviour
     {
         public float intensity = 1;
-        public Color color = Color.white;
     }
 
     public class Collider : Component
     {
         public bool isTrigger;
         public bool enabled = true;
-        public Rigidbody attachedRigidbody { get { return rigidbody; } }
     }
-
-    public class BoxCollider : Collider { }
 
     public class Rigidbody : Component
     {
         public Vector3 velocity;
         public float mass = 1;
         public bool isKinematic;
-        public bool useGravity;
 
         /// <summary>Adds rotation x force (Impulse: /mass, VelocityChange: as is, Force: /mass x deltaTime).</summary>
         public void AddRelativeForce(Vector3 force, ForceMode mode)
@@ -121,7 +108,6 @@ namespace UnityEngine
             velocity += f;
         }
         public void AddRelativeForce(Vector3 force) { AddRelativeForce(force, ForceMode.Force); }
-        public void AddForce(Vector3 force, ForceMode mode) { AddRelativeForce(Quaternion.Inverse(transform.rotation) * force, mode); }
     }
 
     public class ParticleEmitter : Component
@@ -129,20 +115,15 @@ namespace UnityEngine
         public bool emit = true;
         public int emitted;
         public void Emit() { emitted++; }
-        public void Emit(int count) { emitted += count; }
-        public void ClearParticles() { emitted = 0; }
     }
 
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1;
         public bool loop;
-        public bool playOnAwake;
         float startedAt = float.NaN;
         public void Play() { startedAt = Time.time; }
         public void Stop() { startedAt = float.NaN; }
-        public void PlayOneShot(AudioClip c) { clip = c; Play(); }
         public bool isPlaying
         {
             get { return clip != null && !float.IsNaN(startedAt) && (loop || Time.time - startedAt < clip.length); }
@@ -154,9 +135,7 @@ namespace UnityEngine
         public string name;
         public int layer;
         public float speed = 1;
-        public float time;
         public WrapMode wrapMode;
-        public bool enabled;
     }
 
     public class Animation : Behaviour
@@ -174,19 +153,13 @@ namespace UnityEngine
                 return s;
             }
         }
-        public bool Play() { return clip != null; }
-        public bool Play(string animation) { clip = animation; this[animation].enabled = true; return true; }
+        public bool Play(string animation) { clip = animation; return true; }
         public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void Stop() { clip = null; }
-        public bool isPlaying { get { return clip != null; } }
-        public bool IsPlaying(string name) { return clip == name; }
     }
 
     public class GUITexture : Behaviour
     {
         public Texture texture;
-        public Color color = Color.grey;
     }
 
     public class GUIText : Behaviour
@@ -196,15 +169,7 @@ namespace UnityEngine
 
     public class Terrain : Behaviour { }
 
-    public class GUIStyle
-    {
-        public int fontSize;
-    }
-
-    public class GUISkin : Object
-    {
-        public GUIStyle label = new GUIStyle(), button = new GUIStyle(), box = new GUIStyle();
-    }
+    public class GUISkin : Object { }
 
     public static class QualitySettings
     {
@@ -225,9 +190,4 @@ namespace UnityEngine
         public static void RemoveRPCsInGroup(int group) { }
     }
 
-    public static class Debug
-    {
-        public static void Log(object message) { System.Console.Error.WriteLine(message); }
-        public static void LogError(object message) { System.Console.Error.WriteLine(message); }
-    }
 }

@@ -14,14 +14,6 @@ namespace UnityEngine
         public override string ToString() { return kind + " " + text; }
     }
 
-    public sealed class GUIContent
-    {
-        public string text;
-        public Texture image;
-        public GUIContent(string text) { this.text = text; }
-        public GUIContent(Texture image) { this.image = image; }
-    }
-
     public sealed class GUILayoutOption { }
 
     public class GUI
@@ -30,24 +22,17 @@ namespace UnityEngine
 
         public static GUISkin skin;
         public static Color color = Color.white;
-        public static Color backgroundColor = Color.white;
         public static bool changed;
-        public static int depth;
 
         static string Name(Texture t) { return t == null ? string.Empty : t.name; }
 
         public static void Label(Rect position, string text) { Host.Draw("Label", position, text); }
-        public static void Label(Rect position, string text, GUIStyle style) { Label(position, text); }
         public static void Label(Rect position, Texture image) { Host.Draw("Label", position, Name(image)); }
-        public static void Label(Rect position, GUIContent content) { Host.Draw("Label", position, content.image != null ? Name(content.image) : content.text); }
-        public static void Box(Rect position, string text) { Host.Draw("Box", position, text); }
         public static void DrawTexture(Rect position, Texture image) { Host.Draw("DrawTexture", position, Name(image)); }
 
         /// <summary>True once, when the host has clicked the button that shows this text.</summary>
         public static bool Button(Rect position, string text) { return Host.Button(position, text); }
-        public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }
         public static bool Button(Rect position, Texture image) { return Host.Button(position, Name(image)); }
-        public static bool Button(Rect position, Texture image, GUIStyle style) { return Button(position, image); }
 
         /// <summary>Returns what the host typed, if it typed, and then sets changed.</summary>
         public static string TextField(Rect position, string text)
@@ -57,7 +42,6 @@ namespace UnityEngine
             Host.Draw("TextField", position, text);
             return text;
         }
-        public static string TextField(Rect position, string text, int maxLength) { return TextField(position, text); }
 
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
         {
@@ -76,7 +60,6 @@ namespace UnityEngine
 
         public static void BeginGroup(Rect position) { }
         public static void EndGroup() { }
-        public static void DragWindow() { }
     }
 
     public class GUILayout
@@ -90,9 +73,5 @@ namespace UnityEngine
         public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
         public static void EndScrollView() { }
         public static void Box(string text, params GUILayoutOption[] options) { Host.Draw("Box", new Rect(), text); }
-        public static void Box(Texture image, params GUILayoutOption[] options) { Host.Draw("Box", new Rect(), image == null ? string.Empty : image.name); }
-        public static void Label(string text, params GUILayoutOption[] options) { Host.Draw("Label", new Rect(), text); }
-        public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
-        public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
     }
 }

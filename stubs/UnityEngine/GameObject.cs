@@ -13,9 +13,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelf = true;
         public string tag = "Untagged";
-        public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool bare)
         {
@@ -72,10 +70,6 @@ namespace UnityEngine
         {
             return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
         }
-        public Component[] GetComponents(Type type)
-        {
-            return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
-        }
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
@@ -115,7 +109,6 @@ namespace UnityEngine
         {
             return Host.objects.FirstOrDefault(g => g.Live && g.tag == tag);
         }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return Host.objects.Where(g => g.Live && g.tag == tag).ToArray();

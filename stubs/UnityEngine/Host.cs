@@ -35,7 +35,7 @@ namespace UnityEngine
         static int frame;
         static double clock;
 
-        sealed class Timed { public MonoBehaviour owner; public string method; public Action action; public double at; }
+        sealed class Timed { public MonoBehaviour owner; public string method; public double at; }
         sealed class Routine { public MonoBehaviour owner; public IEnumerator body; public double at; public int after; public Coroutine wait; public Coroutine handle; }
 
         /// <summary>What the last frame's GUI calls showed, in order.</summary>
@@ -98,7 +98,6 @@ namespace UnityEngine
             Time.deltaTime = FrameTime * Time.timeScale;
             clock += FrameTime * (double)Time.timeScale;
             Time.time = (float)clock;
-            Time.realtimeSinceStartup += FrameTime;
             Input.down.Clear(); Input.down.UnionWith(nextDown); nextDown.Clear();
 
             foreach (MonoBehaviour mb in Running())
@@ -215,11 +214,6 @@ namespace UnityEngine
             timers.Add(new Timed { owner = owner, method = method, at = clock + delay });
         }
 
-        internal static void Later(float delay, Action action)
-        {
-            timers.Add(new Timed { action = action, at = clock + delay });
-        }
-
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
             timers.RemoveAll(t => t.owner == (object)owner && (method == null || t.method == method));
@@ -229,11 +223,10 @@ namespace UnityEngine
         {
             foreach (Timed t in timers.ToArray())
             {
-                if (t.owner is object && (t.owner.destroyed || t.owner.gameObject.destroyed)) { timers.Remove(t); continue; }
-                if (clock + Epsilon < t.at || (t.owner is object && !t.owner.gameObject.Live) || !timers.Contains(t)) continue;
+                if (t.owner.destroyed || t.owner.gameObject.destroyed) { timers.Remove(t); continue; }
+                if (clock + Epsilon < t.at || !t.owner.gameObject.Live || !timers.Contains(t)) continue;
                 timers.Remove(t);
-                if (t.action != null) t.action();
-                else Call(t.owner, t.method, null, true);
+                Call(t.owner, t.method, null, true);
             }
         }
 
@@ -243,11 +236,6 @@ namespace UnityEngine
             Advance(r);
             if (!r.handle.done) routines.Add(r);
             return r.handle;
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            routines.RemoveAll(r => r.owner == (object)owner);
         }
 
         static void Advance(Routine r)

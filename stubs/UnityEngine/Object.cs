@@ -28,14 +28,7 @@ namespace UnityEngine
 
         /// <summary>Removes a GameObject (with its children) or a Component at the end of the frame.</summary>
         public static void Destroy(Object obj) { if (!IsDead(obj)) Host.destroyQueue.Add(obj); }
-        public static void Destroy(Object obj, float t)
-        {
-            if (t <= 0) { Destroy(obj); return; }
-            Host.Later(t, () => Destroy(obj));
-        }
         public static void DestroyObject(Object obj) { Destroy(obj); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
 
         /// <summary>
         /// Copies the GameObject of original with all its children, each component field by
@@ -56,7 +49,6 @@ namespace UnityEngine
             Host.AwakeTree(copy);
             return original is GameObject ? copy : (Object)map[original];
         }
-        public static Object Instantiate(Object original) { GameObject g = original as GameObject ?? ((Component)original).gameObject; return Instantiate(original, g.transform.position, g.transform.rotation); }
 
         static GameObject CopyTree(GameObject source, Transform parent, Dictionary<object, object> map)
         {

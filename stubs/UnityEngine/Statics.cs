@@ -10,7 +10,6 @@ namespace UnityEngine
         public static float deltaTime;
         public static float time;
         public static float timeScale = 1;
-        public static float realtimeSinceStartup;
         public static int frameCount;
     }
 
@@ -24,9 +23,7 @@ namespace UnityEngine
         public static bool GetButton(string buttonName) { return down.Contains(buttonName) || GetAxis(buttonName) != 0; }
         public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
         public static bool GetKeyDown(string name) { return down.Contains(name); }
-        public static bool GetKey(string name) { return down.Contains(name); }
         public static bool anyKey { get { return down.Count > 0; } }
-        public static bool anyKeyDown { get { return down.Count > 0; } }
     }
 
     public static class Screen
@@ -40,8 +37,6 @@ namespace UnityEngine
     public static class Application
     {
         public static int loadedLevel;
-        public static string loadedLevelName = string.Empty;
-        public static bool isPlaying = true;
         /// <summary>Builds level n at the end of the frame, through the builder the host registered.</summary>
         public static void LoadLevel(int index) { Host.pendingLevel = index; }
         public static void Quit() { Host.quit = true; }
@@ -50,19 +45,12 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static readonly Dictionary<string, object> keys = new Dictionary<string, object>();
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { object v; return keys.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
+        public static int GetInt(string key) { object v; return keys.TryGetValue(key, out v) && v is int ? (int)v : 0; }
         public static void SetInt(string key, int value) { keys[key] = value; }
-        public static float GetFloat(string key) { return GetFloat(key, 0); }
-        public static float GetFloat(string key, float defaultValue) { object v; return keys.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-        public static void SetFloat(string key, float value) { keys[key] = value; }
-        public static string GetString(string key) { return GetString(key, string.Empty); }
-        public static string GetString(string key, string defaultValue) { object v; return keys.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
+        public static string GetString(string key) { object v; return keys.TryGetValue(key, out v) && v is string ? (string)v : string.Empty; }
         public static void SetString(string key, string value) { keys[key] = value; }
         public static bool HasKey(string key) { return keys.ContainsKey(key); }
-        public static void DeleteKey(string key) { keys.Remove(key); }
         public static void DeleteAll() { keys.Clear(); }
-        public static void Save() { }
     }
 
     public struct RaycastHit
@@ -93,11 +81,6 @@ namespace UnityEngine
                 hitInfo = new RaycastHit { collider = c, distance = t0, point = origin + d * t0 };
             }
             return hitInfo.collider != null;
-        }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
-        {
-            RaycastHit hit;
-            return Raycast(origin, direction, out hit, distance);
         }
 
         static bool Slab(float o, float d, float min, float max, ref float t0, ref float t1)

@@ -1,13 +1,12 @@
 // Stand-in of the Unity engine: Transform with world position and rotation, parenting,
 // Translate, Rotate and LookAt. Not the engine.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public enum Space { World, Self }
 
-    public sealed class Transform : Component, IEnumerable
+    public sealed class Transform : Component
     {
         internal Transform parentRaw;
         internal readonly List<Transform> children = new List<Transform>();
@@ -42,13 +41,7 @@ namespace UnityEngine
             set { localRotation = parentRaw == null ? value : Quaternion.Inverse(parentRaw.rotation) * Quaternion.Normalize(value); }
         }
 
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public int childCount { get { return children.Count; } }
-        public Transform root { get { return parentRaw == null ? this : parentRaw.root; } }
 
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
         public void Translate(Vector3 translation, Space relativeTo)
@@ -56,17 +49,10 @@ namespace UnityEngine
             position += relativeTo == Space.World ? translation : rotation * translation;
         }
         public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 
-        public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
-        public void Rotate(Vector3 eulerAngles, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulerAngles);
-            if (relativeTo == Space.Self) localRotation = localRot * q;
-            else rotation = q * rotation;
-        }
+        /// <summary>Turns by Euler degrees about the object's own axes.</summary>
+        public void Rotate(Vector3 eulerAngles) { localRotation = localRot * Quaternion.Euler(eulerAngles); }
         public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-        public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
 
         public void LookAt(Transform target) { LookAt(target.position); }
         public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
@@ -75,12 +61,5 @@ namespace UnityEngine
         {
             foreach (Transform c in children.ToArray()) c.parent = null;
         }
-        public Transform Find(string name)
-        {
-            foreach (Transform c in children) if (c.name == name) return c;
-            return null;
-        }
-        public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }
 }
