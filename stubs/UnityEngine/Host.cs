@@ -64,7 +64,7 @@ namespace UnityEngine
         {
             Clear();
             levels.Clear();
-            clock = 0; Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
+            clock = 0; Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1;
             Input.axes.Clear(); Input.down.Clear(); nextDown.Clear();
             click = typed = null; slide = null; quit = false; pendingLevel = null;
             Screen = new List<GUIEntry>();
@@ -94,7 +94,6 @@ namespace UnityEngine
         public static void Step()
         {
             frame++;
-            Time.frameCount = frame;
             Time.deltaTime = FrameTime * Time.timeScale;
             clock += FrameTime * (double)Time.timeScale;
             Time.time = (float)clock;

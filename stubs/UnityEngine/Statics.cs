@@ -10,7 +10,6 @@ namespace UnityEngine
         public static float deltaTime;
         public static float time;
         public static float timeScale = 1;
-        public static int frameCount;
     }
 
     public static class Input
