@@ -114,7 +114,7 @@ public class PlayerTests
         Object.Destroy(Level.Hit("proyectilen"));
         Host.Step();
         Assert.Equal(0.9f, ship.hp, 2);
-        Assert.Equal("temblor", Level.Player.GetComponent<Playerscript>().cam1.animation.clip);
+        Assert.Equal("temblor", ship.cam1.animation.clip);
         Host.Step();
         GameObject slow = Level.Hit("Enemytwo");
         Host.Step();
