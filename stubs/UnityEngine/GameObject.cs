@@ -14,8 +14,7 @@ namespace UnityEngine
         internal bool activeSelf = true;
         public string tag = "Untagged";
 
-        public GameObject(string name) : this(name, false) { }
-        internal GameObject(string name, bool bare)
+        public GameObject(string name)
         {
             this.name = name;
             Host.objects.Add(this);

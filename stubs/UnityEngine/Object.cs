@@ -52,7 +52,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(GameObject source, Transform parent, Dictionary<object, object> map)
         {
-            var copy = new GameObject(source.name, true);
+            var copy = new GameObject(source.name);
             map[source] = copy;
             map[source.transform] = copy.transform;
             copy.tag = source.tag;
@@ -73,26 +73,18 @@ namespace UnityEngine
             return copy;
         }
 
-        internal static IEnumerable<FieldInfo> Fields(Type t)
-        {
-            for (; t != null && t != typeof(Object); t = t.BaseType)
-                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    yield return f;
-        }
-
+        /// <summary>Copies the fields declared below Component (enabled among them), remapped into the copy.</summary>
         static void CopyFields(object from, object to, Dictionary<object, object> map)
         {
-            foreach (var f in Fields(from.GetType()))
-            {
-                if (f.DeclaringType == typeof(Component) || f.DeclaringType == typeof(Behaviour) || f.DeclaringType == typeof(MonoBehaviour)) continue;
-                object v = f.GetValue(from);
-                object mapped;
-                if (v != null && !(v is ValueType) && map.TryGetValue(v, out mapped)) v = mapped;
-                else if (v is Material) v = ((Material)v).Clone();
-                f.SetValue(to, v);
-            }
-            var b = from as Behaviour;
-            if (b != null) ((Behaviour)to).enabled = b.enabled;
+            for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    object v = f.GetValue(from);
+                    object mapped;
+                    if (v != null && !(v is ValueType) && map.TryGetValue(v, out mapped)) v = mapped;
+                    else if (v is Material) v = ((Material)v).Clone();
+                    f.SetValue(to, v);
+                }
         }
     }
 }
