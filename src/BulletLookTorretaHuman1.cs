@@ -32,8 +32,8 @@ public void Update(){
 			Invoke("BalaMuro", 5);				
 			Invoke("TerrainContinue", 15);		
 			Once=false;
-			}
 		Invoke ("Shoot",0.5f);
+			}
 		}
 
 	}

@@ -28,8 +28,8 @@ public void FixedUpdate(){
 		PLayer = GameObject.FindWithTag("Player");
 			Instantiate(Enemyinstance, transform.position, transform.rotation);				
 			Once=false;
-			}
 		Invoke ("Shoot",0.5f);
+			}
 		}
 		if(terrain.position.z <= distanceDestroy)
 		{

@@ -163,8 +163,8 @@ public class FireTests
         Levels.Fill(atEnemy.AddComponent<MisillookTorretaHuman>());
         GameObject atWall = Arena.Shot("atWall");
         Levels.Fill(atWall.AddComponent<MisillookTorretaHuman2>());
-        var human = Arena.Add<BulletLookTorretaHuman1>(new Vector3(0, -1, 3), null, e => { e.terrain = terrain; e.PrefabDispro = atEnemy; e.MisilMuro = atWall; e._time = 100; e.aceleracion = 3; e.aceleracion2 = 3; });
-        var human2 = Arena.Add<BulletLookTorretaHuman2>(new Vector3(0.5f, -1, 3), null, e => { e.terrain = terrain; e.PrefabDispro = atEnemy; e._time = 100; e.distance = -1000; e.distanceDestroy = -1300; e.allobject = Levels.Make("HumanAll"); });
+        var human = Arena.Add<BulletLookTorretaHuman1>(new Vector3(0, -1, 3), null, e => { e.terrain = terrain; e.PrefabDispro = atEnemy; e.MisilMuro = atWall; e._time = 1; e.aceleracion = 3; e.aceleracion2 = 3; });
+        var human2 = Arena.Add<BulletLookTorretaHuman2>(new Vector3(0.5f, -1, 3), null, e => { e.terrain = terrain; e.PrefabDispro = atEnemy; e._time = 1; e.distance = -1000; e.distanceDestroy = -1300; e.allobject = Levels.Make("HumanAll"); });
         Host.Step();
         terrain.position = new Vector3(0, 0, -1235);
         Host.Step();
@@ -174,6 +174,11 @@ public class FireTests
         Assert.True(Level.Count("atEnemy(Clone)") >= 2);
         Game.Seconds(0.5f);
         Assert.True(enemy.GetComponent<Enemyy>().MyLive < 5000);
+        human.PrefabDispro = Arena.Shot("fromHuman1");
+        human2.PrefabDispro = Arena.Shot("fromHuman2");
+        Game.Seconds(3);
+        Assert.Equal(3, Level.Count("fromHuman1(Clone)"));
+        Assert.Equal(3, Level.Count("fromHuman2(Clone)"));
         human.dispara = human2.dispara = false;
         Game.Seconds(5);
         Assert.True(wall == null);
