@@ -62,6 +62,7 @@ public void Update(){
 	 public void BalaOnline(){
 		
 		_targets = GameObject.FindGameObjectsWithTag("Enemyone");
+		if(_targets.Length == 0) return;
 		_target = _targets [Random.Range(0, _targets.Length)].transform;
 		
 		GameObject go = (GameObject)Instantiate(PrefabDispro, transform.position, transform.rotation);		

@@ -28,7 +28,7 @@ public class BulletRayito : MonoBehaviour
 	public virtual void Update()
 	{
         float amountToMove = ProjectileSpeed * Time.deltaTime;
-        myTransfrom.Translate(-(Vector3.up*amountToMove), Space.World);
+        myTransfrom.Translate(-(Vector3.forward*amountToMove), Space.World);
         
         Vector3 position = transform.position;
         if (!(position.z > -0.85f))

@@ -29,7 +29,7 @@ public class Continueboss2 : MonoBehaviour
         AudioManager.clip = Sound;
         AudioManager.Play();
 
-        Instantiate(EfectoCambio, transform.position, new Quaternion(90,270,0,0));
+        Instantiate(EfectoCambio, transform.position, Quaternion.Euler(90,270,0));
         Boss2.SetActiveRecursively(true);
         particulasno.SetActiveRecursively(false);
         rayonot.SetActiveRecursively(false);

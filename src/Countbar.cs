@@ -61,10 +61,10 @@ public class Countbar : MonoBehaviour
             GUI.skin = gSkin;
         GUI.BeginGroup(new Rect(Screen.width * pos.x, Screen.height * pos.y, Screen.width * size.x, Screen.height * size.y));
          
-        GUI.Label(new Rect(Screen.width * pos.x, Screen.height * pos.y, Screen.width * size.x , Screen.height * size.y ), progressBarEmpty);
-        GUI.BeginGroup(new Rect(Screen.width * pos.x, Screen.height * pos.y, Screen.width * size.x * barDisplay, Screen.height * size.y));
+        GUI.Label(new Rect(0, 0, Screen.width * size.x , Screen.height * size.y ), progressBarEmpty);
+        GUI.BeginGroup(new Rect(0, 0, Screen.width * size.x * barDisplay, Screen.height * size.y));
         //scale the progressbarfull.(they have to be same as progressbarempty)
-        GUI.Label(new Rect(Screen.width * pos.x, Screen.height * pos.y, Screen.width * size.x, Screen.height * size.y), progressBarFull);
+        GUI.Label(new Rect(0, 0, Screen.width * size.x, Screen.height * size.y), progressBarFull);
 
         GUI.EndGroup();
         GUI.EndGroup();

@@ -34,6 +34,7 @@ public class EnemykamikazeBoss : MonoBehaviour
         Invoke("DestroyNow", timeOut);
         theScoreBoard = (scoreBoard)GameObject.Find("Generalscripts").GetComponent(typeof(scoreBoard));
         myTransfrom = transform;
+        currentSpeed = Random.Range(MinSpeed, MaxSpeed);
         MyLive = MaxLive;
         Player = GameObject.FindWithTag ("Player");
         

@@ -102,6 +102,9 @@ public class GameOver : MonoBehaviour {
 		Playerscript.GameOvers=0;
 		Playerscript.activarshoot2 = false;
 		Playerscript.activarshoot3 = false;
+		Time.timeScale = 1.0f;
+		AudioListener.volume=0.5f;
+		AudioListener.pause = false;
 		Application.LoadLevel(Application.loadedLevel-3);
 		}	
 	
@@ -122,6 +125,9 @@ public class GameOver : MonoBehaviour {
 		Playerscript.activarshoot3 = false;	
 		Screen.showCursor = !Screen.showCursor;
 		Screen.lockCursor = !Screen.lockCursor;
+		Time.timeScale = 1.0f;
+		AudioListener.volume=0.5f;
+		AudioListener.pause = false;
 		Application.LoadLevel(Application.loadedLevel);	
 		}
 	
@@ -146,6 +152,9 @@ public class GameOver : MonoBehaviour {
 		Playerscript.GameOvers=0;
 		Playerscript.activarshoot2 = false;
 		Playerscript.activarshoot3 = false;
+		Time.timeScale = 1.0f;
+		AudioListener.volume=0.5f;
+		AudioListener.pause = false;
 		Application.LoadLevel(Application.loadedLevel-3);
 		}	
 	
@@ -164,6 +173,11 @@ public class GameOver : MonoBehaviour {
 		Playerscript.GameOvers=0;
 		Playerscript.activarshoot2 = false;
 		Playerscript.activarshoot3 = false;	
+		Screen.showCursor = !Screen.showCursor;
+		Screen.lockCursor = !Screen.lockCursor;
+		Time.timeScale = 1.0f;
+		AudioListener.volume=0.5f;
+		AudioListener.pause = false;
 		Application.LoadLevel(Application.loadedLevel);	
 		}	
 

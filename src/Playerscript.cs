@@ -379,11 +379,10 @@ public class Playerscript : MonoBehaviour
                 this.energy += 0.5f*Time.deltaTime*this._energySpeed;
             }
             // Health regenerates at 0.3 × 0.05 = 0.015 per second while between 0 and 1, so 0.5
-            // returns to full in about 33 seconds; it can end one frame's gain above 1, after
-            // which regeneration stops.
+            // returns to full in about 33 seconds; it stops at 1.
             if (this.hp > 0f && this.hp < 1f)
             {
-                this.hp += 0.3f*Time.deltaTime*0.05f;
+                this.hp = Mathf.Clamp01(this.hp + 0.3f*Time.deltaTime*0.05f);
             }
             this.BarCount.barDisplay = this.hp;
             this.BarCount.barDisplay2 = this.energy;
@@ -401,7 +400,7 @@ public class Playerscript : MonoBehaviour
             }
             // Horizontal wrap: crossing x = -1.2 puts the ship at 1.2 and the reverse; the trails
             // object is hidden across the jump, and ActiveTrials shows it again 0.5 seconds later.
-            if (this.myTransfrom.position.x <= -1.2f)
+            if (this.myTransfrom.position.x < -1.2f)
             {
                 this.trials.SetActiveRecursively(false);
                 this.myTransfrom.position = new Vector3(1.2f, this.myTransfrom.position.y, this.myTransfrom.position.z);
@@ -409,7 +408,7 @@ public class Playerscript : MonoBehaviour
             }
             else
             {
-                if (this.myTransfrom.position.x >= 1.2f)
+                if (this.myTransfrom.position.x > 1.2f)
                 {
                     this.trials.SetActiveRecursively(false);
                     this.myTransfrom.position = new Vector3(-1.2f, this.myTransfrom.position.y,

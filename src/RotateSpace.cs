@@ -29,14 +29,16 @@ public class RotateSpace : MonoBehaviour
     public virtual void Rotation1()
     {
         transform.Rotate(0f, 10f * Time.deltaTime * speed, 0f);
-        Invoke("Rotation2", 10f);
+        if (!rot1) Invoke("Rotation2", 10f);
         rot1 = true;
+        rot2 = false;
     }
     
     public virtual void Rotation2()
     {
         transform.Rotate(0f, -10f * Time.deltaTime * speed, 0f);
-        Invoke("Rotation1", 10f);
+        if (!rot2) Invoke("Rotation1", 10f);
         rot2 = true;
+        rot1 = false;
     }
 }

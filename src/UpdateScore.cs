@@ -26,6 +26,7 @@ public class UpdateScore : MonoBehaviour {
 	
 	public int Scoremax;
 	public int ScorePrint;
+	private float ScoreCounting;
 	public int Requerido;
 	private int IdiomaSelect;
 	
@@ -69,7 +70,7 @@ public class UpdateScore : MonoBehaviour {
 	
 	public virtual void Update (){
 		if(ScorePrint < Scoremax)
-			ScorePrint = (int)(ScorePrint + 1*Time.deltaTime*300);
+			ScorePrint = (int)(ScoreCounting += 1*Time.deltaTime*300);
 		else
 			ScorePrint = Scoremax;
 		

@@ -45,11 +45,11 @@ public class playaernave : MonoBehaviour
             }
             transform.Translate(Vector3.right*a, Space.World);
             transform.Translate(Vector3.up*b, Space.World);
-            if (!(transform.position.x > -5.173882f))
+            if (!(transform.position.x >= -5.173882f))
             {
                 transform.position = new Vector3(5.173882f, transform.position.y, transform.position.z);
             }
-            else if (!(transform.position.x < 5.173882f))
+            else if (!(transform.position.x <= 5.173882f))
             {
                 transform.position = new Vector3(-5.173882f, transform.position.y, transform.position.z);
             }
@@ -74,11 +74,11 @@ public class playaernave : MonoBehaviour
             }
             transform.Translate(Vector3.right*g, Space.World);
             transform.Translate(Vector3.up*i, Space.World);
-            if (!(transform.position.x > -5.173882f))
+            if (!(transform.position.x >= -5.173882f))
             {
                 transform.position = new Vector3(5.173882f, transform.position.y, transform.position.z);
             }
-            else if (!(transform.position.x < 5.173882f))
+            else if (!(transform.position.x <= 5.173882f))
             {
                 transform.position = new Vector3(-5.173882f, transform.position.y, transform.position.z);
             }
@@ -113,11 +113,11 @@ public class playaernave : MonoBehaviour
             }
             transform.Translate(Vector3.right*s, Space.World);
             transform.Translate(Vector3.up*x, Space.World);
-            if (!(transform.position.x > -5.173882f))
+            if (!(transform.position.x >= -5.173882f))
             {
                 transform.position = new Vector3(5.173882f, transform.position.y, transform.position.z);
             }
-            else if (!(transform.position.x < 5.173882f))
+            else if (!(transform.position.x <= 5.173882f))
             {
                 transform.position = new Vector3(-5.173882f, transform.position.y, transform.position.z);
             }

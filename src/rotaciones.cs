@@ -24,7 +24,7 @@ public class rotaciones : MonoBehaviour
 
     public void Update()
     {
-        var inputButton = "Horizontal";
+        var inputButton = move;
         if (Input.GetButton(inputButton))
         {
             var v3 = Input.GetAxis(move)*Time.deltaTime;

@@ -32,6 +32,7 @@ public class BossTests
         Assert.True(next == null);
         Assert.Equal("Sound", GameObject.Find("_Center").audio.clip.name);
         Assert.Equal(1, Level.Count("EfectoCambio(Clone)"));
+        Assert.True(System.Math.Abs(Quaternion.Dot(GameObject.Find("EfectoCambio(Clone)").transform.rotation, Quaternion.Euler(90, 270, 0))) > 0.9999f);
     }
 
     [Fact]

@@ -70,19 +70,25 @@ public class OtherShipTests
             Host.Step();
             Assert.Equal(5.173882f, ship.transform.position.x);
             Assert.Equal(-0.3418548f, ship.transform.position.y);
+            Host.Axis(across, 0);
+            Host.Step();
+            Assert.Equal(5.173882f, ship.transform.position.x);
         }
     }
 
     [Fact]
     public void TiltStaysWithinItsBoundsWhileHeldAndResetsWhenLetGo()
     {
-        rotaciones tilt = null;
+        rotaciones tilt = null, pitch = null;
         Game.Scene(() =>
         {
             tilt = Levels.Make("Nave").AddComponent<rotaciones>();
             tilt.direccion = new Vector3(0, 0, 1);
             tilt.MenR = -0.2f;
             tilt.MaxR = 0.2f;
+            pitch = Levels.Make("Pitch").AddComponent<rotaciones>();
+            pitch.move = "Vertical";
+            pitch.MaxR = 0.2f;
         });
         Host.Axis("Horizontal", 1);
         Game.Seconds(0.2f);
@@ -95,6 +101,9 @@ public class OtherShipTests
         Host.Step();
         Assert.Equal(0f, tilt.rot);
         Assert.True(playaernave.uno);
+        Host.Axis("Vertical", 1);
+        Game.Seconds(0.2f);
+        Assert.Equal(0.1f, pitch.rot, 2);
     }
 }
 
@@ -163,6 +172,7 @@ public class SceneEffectTests
         float top = swing.transform.rotation.eulerAngles.y;
         Game.Seconds(1.1f);
         Assert.True(swing.transform.rotation.eulerAngles.y < top);
+        Assert.False(Level.Private<bool>(swing, "rot1"));
     }
 
     [Fact]

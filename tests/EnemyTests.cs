@@ -61,7 +61,7 @@ public class EnemyTests
         Arena.Open();
         var kamikaze = Arena.Add<Enemykamikaze>(Vector3.zero, "Enemyone", e => { e.MinSpeed = e.MaxSpeed = -2; e.aceleracion = 1; });
         kamikaze.gameObject.AddComponent<Rigidbody>();
-        var boss = Arena.Add<EnemykamikazeBoss>(new Vector3(0.5f, -1, 1), "Enemyone", e => e.aceleracion = 1);
+        var boss = Arena.Add<EnemykamikazeBoss>(new Vector3(0.5f, -1, 2), "Enemyone", e => { e.MinSpeed = e.MaxSpeed = 1; e.aceleracion = 1; });
         boss.gameObject.AddComponent<Rigidbody>();
         Host.Step();
         Assert.Equal(2.5f, kamikaze.transform.position.z, 1);

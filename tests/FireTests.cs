@@ -79,13 +79,12 @@ public class FireTests
         var forward = Arena.Add<BulletEnemy3>(new Vector3(0.5f, -1, 0), null, e => e.ProjectileSpeed = 1);
         forward.transform.rotation = Quaternion.Euler(0, 180, 0);
         var self = Arena.Add<BulletEnemySelf>(new Vector3(0.5f, -1, 0), null, e => e.ProjectileSpeed = 1);
-        var rayito = Arena.Add<BulletRayito>(new Vector3(0.5f, 5, 0), null, e => e.ProjectileSpeed = 1);
+        var rayito = Arena.Add<BulletRayito>(new Vector3(0.5f, -1, 0), null, e => e.ProjectileSpeed = 1);
         Game.Seconds(0.5f);
-        foreach (Component shot in new Component[] { straight, forward, self })
+        foreach (Component shot in new Component[] { straight, forward, self, rayito })
             Assert.Equal(-0.5f, shot.transform.position.z, 1);
-        Assert.Equal(4.5f, rayito.transform.position.y, 1);
         Game.Seconds(0.4f);
-        Assert.True(straight == null && forward == null && self == null);
+        Assert.True(straight == null && forward == null && self == null && rayito == null);
         var onPlayer = Arena.Add<BulletEnemy>(new Vector3(0, -1, 0.3f), null, e => e.ProjectileSpeed = 1);
         var basic = Arena.Add<MisilPerseguidorBasic>(new Vector3(0.5f, -1, 2), null, e => { e.drivespeed = 1; e.damping = 2; });
         var tower = Arena.Add<MisilPerseguidorTorreta>(new Vector3(-0.5f, -1, 2), null, e => { e.drivespeed = 1; e.damping = 2; });
@@ -179,6 +178,9 @@ public class FireTests
         Game.Seconds(3);
         Assert.Equal(3, Level.Count("fromHuman1(Clone)"));
         Assert.Equal(3, Level.Count("fromHuman2(Clone)"));
+        foreach (GameObject one in GameObject.FindGameObjectsWithTag("Enemyone")) Object.Destroy(one);
+        Game.Seconds(1);
+        Assert.Equal(6, Level.Count("fromHuman1(Clone)") + Level.Count("fromHuman2(Clone)"));
         human.dispara = human2.dispara = false;
         Game.Seconds(5);
         Assert.True(wall == null);

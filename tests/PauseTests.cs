@@ -100,6 +100,7 @@ public class PauseTests
         Host.Step();
         GameOver();
         Game.Click("Restart from the beginning");
+        Assert.True(Time.timeScale == 1 && !AudioListener.pause);
         Host.Step();
         Assert.Equal(4, Application.loadedLevel);
         Assert.Equal(3, Playerscript.Lives);
@@ -110,6 +111,7 @@ public class PauseTests
         Game.Click("Menu");
         Host.Step();
         Assert.Equal(1, Application.loadedLevel);
+        Assert.True(Time.timeScale == 1 && AudioListener.volume == 0.5f && !AudioListener.pause);
         Game.Open(4);
         Host.Step();
         GameOver();
@@ -149,6 +151,10 @@ public class PauseTests
     [Fact]
     public void FinalScorePictureFollowsTheRequiredScore()
     {
+        FinalScore(1200);
+        Time.timeScale = 0.1f;
+        Game.Seconds(1);
+        Assert.Equal(35, GameObject.Find("Score").GetComponent<UpdateScore>().ScorePrint);
         FinalScore(999, 1);
         Assert.True(Game.Shows("blackTexture2") && Game.Shows(" Mi Puntaje: "));
         Assert.Equal("sonidoESP", GameObject.Find("Score").audio.clip.name);

@@ -29,6 +29,8 @@ public class PlayerTests
         Host.Step();
         Host.Axis("Horizontal", 0);
         Assert.Equal(-1.2f, Level.Player.transform.position.x, 3);
+        Host.Step();
+        Assert.Equal(-1.2f, Level.Player.transform.position.x, 3);
         Assert.False(Level.Ship.trials.active);
         Game.Seconds(0.5f);
         Assert.True(Level.Ship.trials.active);
@@ -130,6 +132,11 @@ public class PlayerTests
         ship.hp = 0.15f;
         Host.Frames(2);
         Assert.True(GameObject.Find("alerta") != null);
+        ship.hp = 0.9999f;
+        Host.Frames(2);
+        Object.Destroy(Level.Hit("Enemyone"));
+        Host.Step();
+        Assert.Equal(2, Playerscript.Lives);
     }
 
     [Fact]
