@@ -22,7 +22,10 @@ public class Continueboss2 : MonoBehaviour
 	public virtual void LateUpdate()
 	{
         if(Ala1 == null && Ala2 == null)
+        {
                 Invoke("AtiveBoss2", 3);
+                enabled = false;
+        }
 	}
     public virtual void AtiveBoss2()
     {

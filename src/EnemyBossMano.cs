@@ -46,7 +46,7 @@ public class EnemyBossMano : MonoBehaviour
             StartCoroutine(ChangeColor());
         audio.clip = sonido; 
         audio.Play(); 
-        if (MyLive <= 0 )
+        if (MyLive <= 0 && MyLive + damage > 0)
         {
             
             Instantiate (ExplosionPrefab, transform.position, transform.rotation);

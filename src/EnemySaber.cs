@@ -78,7 +78,7 @@ public class EnemySaber : MonoBehaviour
             if(retrocede == false){
                 myTransfrom.Translate(Vector3.forward * Time.deltaTime * drivespeed);
 					
-			Quaternion rotation = Quaternion.LookRotation (Player.transform.position + transform.position);
+			Quaternion rotation = Quaternion.LookRotation (Player.transform.position - transform.position);
  		myTransfrom.rotation = Quaternion.Slerp (transform.rotation, rotation, Time.deltaTime * damping);
                 myTransfrom.LookAt(Player.transform);
                 if (_once2 == true){
@@ -90,7 +90,7 @@ public class EnemySaber : MonoBehaviour
             }else{
                 myTransfrom.Translate(Vector3.forward * Time.deltaTime * Speedretroy); 
                 
-				Quaternion rotation = Quaternion.LookRotation (puntoretorno.transform.position + transform.position);
+				Quaternion rotation = Quaternion.LookRotation (puntoretorno.transform.position - transform.position);
  				myTransfrom.rotation = Quaternion.Slerp (transform.rotation, rotation, Time.deltaTime * damping);
                 	myTransfrom.LookAt(puntoretorno.transform);
 				if(_once2 == false){

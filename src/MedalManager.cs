@@ -99,7 +99,7 @@ public string KillingSpree = "Killing Spree";
 public string KillingFrenzy = "KillingFrenzy";
 public string RunningRiot = "RunningRiot";
 public string Rampage = "Rampage";
-public string Untouchable = "Intocable";
+public string Untouchable = "Untouchable";
 	      
        
 public virtual void Start ()

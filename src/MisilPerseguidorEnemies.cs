@@ -29,7 +29,7 @@ public class MisilPerseguidorEnemies : MonoBehaviour
 		{
 			pos = _target.position;
 			transform.Translate(Vector3.forward * Time.deltaTime * drivespeed);
-			Quaternion rotation = Quaternion.LookRotation(pos + transform.position);
+			Quaternion rotation = Quaternion.LookRotation(pos - transform.position);
 			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
 			transform.LookAt(pos);
 		}

@@ -19,7 +19,7 @@ public class MisilPerseguidorTorreta : MonoBehaviour
 	public virtual void Update()
 	{
 		transform.Translate(Vector3.forward * Time.deltaTime * drivespeed);
-		Quaternion rotation = Quaternion.LookRotation(Player.transform.position + transform.position);
+		Quaternion rotation = Quaternion.LookRotation(Player.transform.position - transform.position);
 		transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
 		transform.LookAt(Player.transform);
 	}

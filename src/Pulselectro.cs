@@ -35,7 +35,7 @@ public class Pulselectro : MonoBehaviour
         if (Input.GetButtonDown("Fire3") && !(ThisSpace.energy < 0.8f) && !ThisSpace.diePlayer && !electrostopTwo)
         {
             EscudoOnline();
-            ThisSpace.energy = ThisSpace.energy - 1;
+            ThisSpace.energy = Mathf.Clamp01(ThisSpace.energy - 1);
         }
         
         if (_blin)

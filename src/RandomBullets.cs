@@ -24,7 +24,7 @@ public class RandomBullets : MonoBehaviour
     {
         azulclaro = Color.blue;
         green = Color.green;
-        pink = Color.blue;
+        pink = Color.magenta;
         yellow = Color.yellow;
         grey = Color.grey;
     }

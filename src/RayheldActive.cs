@@ -67,7 +67,7 @@ public class RayheldActive : MonoBehaviour
 		{
 
 			EscudoOnline();
-			ThisSpace.energy -= 1;
+			ThisSpace.energy = Mathf.Clamp01(ThisSpace.energy - 1);
 
 		}
 

@@ -107,7 +107,7 @@ public class playaernave : MonoBehaviour
                 transform.rotation = ip;
                 var @is = 180f;
                 var ml = transform.rotation;
-                var mq = ml.z = @is;
+                ml = Quaternion.Euler(0f, 0f, @is);
                 transform.rotation = ml;
                 uno = false;
             }

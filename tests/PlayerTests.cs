@@ -397,7 +397,7 @@ public class PlayerTests
         {
             (50, "Matanza", "Killing Spree", "KillingSpreeSound"), (200, "imparable", "KillingFrenzy", "KillingFrenzySound"),
             (400, "enlazona", "RunningRiot", "RunningRiotSound"), (800, "alboroto", "Rampage", "RampageSound"),
-            (1000, "intocable", "Intocable", "UntouchableSound"),
+            (1000, "intocable", "Untouchable", "UntouchableSound"),
         };
         foreach (var tier in tiers)
         {

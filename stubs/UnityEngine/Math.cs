@@ -133,6 +133,7 @@ namespace UnityEngine
         public static Color blue { get { return new Color(0, 0, 1, 1); } }
         public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
         public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
+        public static Color magenta { get { return new Color(1, 0, 1, 1); } }
         public static Color Lerp(Color a, Color b, float t)
         {
             t = Mathf.Clamp01(t);
