@@ -184,10 +184,10 @@ public class SceneEffectTests
         {
             GameObject wide = Levels.Make("Wide");
             wide.AddComponent<Camera>();
-            wide.AddComponent<cg>();
+            wide.AddComponent<CameraZoomOut>();
             GameObject narrow = Levels.Make("Narrow");
             narrow.AddComponent<Camera>();
-            narrow.AddComponent<ch>();
+            narrow.AddComponent<CameraZoomIn>();
             GameObject lamp = Levels.Make("Lamp");
             lamp.AddComponent<Light>().intensity = 0.3f;
             lamp.AddComponent<lightIntencity>();

@@ -111,7 +111,7 @@ public class FireTests
         plant1.tag = "Plant1";
         plant1.AddComponent<Collider>();
         GameObject toPlant2 = Arena.Shot("toPlant2");
-        Levels.Fill(toPlant2.AddComponent<dj>());
+        Levels.Fill(toPlant2.AddComponent<MisillookPlant2>());
         GameObject toPlant1 = Arena.Shot("toPlant1");
         Levels.Fill(toPlant1.AddComponent<MisillookPlant>());
         GameObject turret = Levels.Make("Turret", null, true, new Vector3(0, 90, 0));
@@ -120,9 +120,9 @@ public class FireTests
         dead.MyLive = 1;
         dead.Bola = Arena.Shown("Bola");
         dead.BolaCenter = Arena.Shown("BolaCenter");
-        var au = turret.AddComponent<au>();
-        au.PrefabDispro = toPlant2;
-        au.aceleracion = 3;
+        var plantas2 = turret.AddComponent<BulletLookPlantas2>();
+        plantas2.PrefabDispro = toPlant2;
+        plantas2.aceleracion = 3;
         var plantas = turret.AddComponent<BulletLookPlantas>();
         plantas.PrefabDispro = toPlant1;
         plantas.aceleracion = 3;
@@ -205,7 +205,7 @@ public class FireTests
         slow.SendMessage("EndFastSpeed");
         Assert.Equal(1f, Time.timeScale);
         var arrival = Arena.Add<Llegada>(Vector3.zero);
-        var arrival2 = Arena.Add<di>(Vector3.zero);
+        var arrival2 = Arena.Add<Llegada2>(Vector3.zero);
         var shaina = Arena.Add<shainaShoot>(Vector3.zero);
         shaina.SendMessage("Shoot");
         Assert.Equal(1, Level.Count("Bala(Clone)"));

@@ -73,9 +73,9 @@ public class ProgressTests
         Game.Open(4);
         Host.Step();
         var follow = Arena.Add<Movement>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; });
-        var follow2 = Arena.Add<dk>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; });
-        var always = Arena.Add<dl>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; });
-        var brief = Arena.Add<dm>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; e.timedesactive = 0.5f; });
+        var follow2 = Arena.Add<Movement2>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; });
+        var always = Arena.Add<MovementAlways>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; });
+        var brief = Arena.Add<MovementTimed>(Vector3.zero, null, e => { e.Speed = 1; e.Direction = Vector3.forward; e.timedesactive = 0.5f; });
         var scroll = Arena.Add<TerrainMove2>(Vector3.zero, null, e => e.ProjectileSpeed = 1);
         Game.Seconds(1);
         Assert.Equal(0f, follow.transform.position.z);

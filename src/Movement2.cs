@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class dk : MonoBehaviour
+public class Movement2 : MonoBehaviour
 {
     public float Speed;
     private Transform myTransfrom;

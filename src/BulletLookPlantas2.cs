@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 [Serializable]
-public class au : MonoBehaviour
+public class BulletLookPlantas2 : MonoBehaviour
 {
     private Transform _target;
 

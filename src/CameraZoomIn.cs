@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 [Serializable]
-public class ch : MonoBehaviour
+public class CameraZoomIn : MonoBehaviour
 {
     public virtual void Update()
     {

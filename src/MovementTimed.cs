@@ -2,14 +2,14 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class dm : MonoBehaviour
+public class MovementTimed : MonoBehaviour
 {
     public float Speed;
     private Transform myTransfrom;
     public Vector3 Direction;
     public float timedesactive;
 
-    public dm()
+    public MovementTimed()
     {
         timedesactive = 1;
     }

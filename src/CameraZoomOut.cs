@@ -1,10 +1,10 @@
 using System;
 using UnityEngine;
 [Serializable]
-public class cg : MonoBehaviour
+public class CameraZoomOut : MonoBehaviour
 {
     public int timeaument;
-    public cg() { timeaument = 25; }
+    public CameraZoomOut() { timeaument = 25; }
     public virtual void Update()
     {
         camera.fieldOfView = (camera.fieldOfView + (timeaument * Time.deltaTime));

@@ -2,7 +2,7 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
-public class dj : MonoBehaviour
+public class MisillookPlant2 : MonoBehaviour
 {
 	public GameObject Explocionplanta;
 	private Transform myTransfrom;
@@ -32,7 +32,7 @@ public class dj : MonoBehaviour
 	{
 	}
 
-	public dj()
+	public MisillookPlant2()
 	{
 		timeOut = 4;
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class di : MonoBehaviour {
+public class Llegada2 : MonoBehaviour {
 
 	public GameObject NaveVerdad;
 	

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class dl : MonoBehaviour
+public class MovementAlways : MonoBehaviour
 {
     public float Speed;
     private Transform myTransfrom;
