@@ -8,19 +8,19 @@ public class WaterShaderHelper : MonoBehaviour
     {
     }
 
-    public Transform lightDir = default(Transform);
+    public Transform lightDir;
 
     public void Update()
     {
-        var v0 = renderer.material;
-        v0.shader.maximumLOD = 300;
+        var material = renderer.material;
+        material.shader.maximumLOD = 300;
         if (lightDir)
         {
-            v0.SetVector("_WorldLightDir", lightDir.forward);
+            material.SetVector("_WorldLightDir", lightDir.forward);
         }
         else
         {
-            v0.SetVector(
+            material.SetVector(
                 "_WorldLightDir",
                 new Vector3(0.7f, 0.7f, 0f));
         }

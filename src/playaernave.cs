@@ -22,29 +22,25 @@ public class playaernave : MonoBehaviour
 
     public void Update()
     {
-        bool qw = true;
         if (Movimiento == TipodeMove.Haciarriva)
         {
-            var a = Input.GetAxisRaw("Horizontal")*NaveSpeed*Time.deltaTime;
-            var b = Input.GetAxisRaw("Vertical")*NaveSpeedUp*Time.deltaTime;
-            if (uno == qw)
+            var moveX = Input.GetAxisRaw("Horizontal")*NaveSpeed*Time.deltaTime;
+            var moveY = Input.GetAxisRaw("Vertical")*NaveSpeedUp*Time.deltaTime;
+            if (uno)
             {
-                var y = 0f;
-                var z = transform.rotation;
-                var s = z.x = y;
-                transform.rotation = z;
-                var @as = 0f;
-                var by = transform.rotation;
-                var x = by.y = @as;
-                transform.rotation = by;
-                var @do = 0f;
-                var hp = transform.rotation;
-                var id = hp.z = @do;
-                transform.rotation = hp;
+                var rotation = transform.rotation;
+                rotation.x = 0f;
+                transform.rotation = rotation;
+                rotation = transform.rotation;
+                rotation.y = 0f;
+                transform.rotation = rotation;
+                rotation = transform.rotation;
+                rotation.z = 0f;
+                transform.rotation = rotation;
                 uno = false;
             }
-            transform.Translate(Vector3.right*a, Space.World);
-            transform.Translate(Vector3.up*b, Space.World);
+            transform.Translate(Vector3.right*moveX, Space.World);
+            transform.Translate(Vector3.up*moveY, Space.World);
             if (!(transform.position.x >= -5.173882f))
             {
                 transform.position = new Vector3(5.173882f, transform.position.y, transform.position.z);
@@ -64,16 +60,15 @@ public class playaernave : MonoBehaviour
         }
         if (Movimiento == TipodeMove.Delado)
         {
-            var g = Input.GetAxisRaw("Vertical")*NaveSpeed*Time.deltaTime;
-            var i = Input.GetAxisRaw("Horizontal")*NaveSpeedUp*Time.deltaTime;
-            if (uno == qw)
+            var moveX = Input.GetAxisRaw("Vertical")*NaveSpeed*Time.deltaTime;
+            var moveY = Input.GetAxisRaw("Horizontal")*NaveSpeedUp*Time.deltaTime;
+            if (uno)
             {
-                var r = Quaternion.Euler(90f, 0f, 270f);
-                transform.rotation = r;
+                transform.rotation = Quaternion.Euler(90f, 0f, 270f);
                 uno = false;
             }
-            transform.Translate(Vector3.right*g, Space.World);
-            transform.Translate(Vector3.up*i, Space.World);
+            transform.Translate(Vector3.right*moveX, Space.World);
+            transform.Translate(Vector3.up*moveY, Space.World);
             if (!(transform.position.x >= -5.173882f))
             {
                 transform.position = new Vector3(5.173882f, transform.position.y, transform.position.z);
@@ -93,26 +88,21 @@ public class playaernave : MonoBehaviour
         }
         if (Movimiento == TipodeMove.Haciaabajo)
         {
-            var s = Input.GetAxisRaw("Horizontal")*NaveSpeed*Time.deltaTime;
-            var x = Input.GetAxisRaw("Vertical")*NaveSpeedUp*Time.deltaTime;
-            if (uno == qw)
+            var moveX = Input.GetAxisRaw("Horizontal")*NaveSpeed*Time.deltaTime;
+            var moveY = Input.GetAxisRaw("Vertical")*NaveSpeedUp*Time.deltaTime;
+            if (uno)
             {
-                var id= 0f;
-                var @if = transform.rotation;
-                var mm = @if.x = id;
-                transform.rotation = @if;
-                var @in = 0f;
-                var ip = transform.rotation;
-                var mo = ip.y = @in;
-                transform.rotation = ip;
-                var @is = 180f;
-                var ml = transform.rotation;
-                ml = Quaternion.Euler(0f, 0f, @is);
-                transform.rotation = ml;
+                var rotation = transform.rotation;
+                rotation.x = 0f;
+                transform.rotation = rotation;
+                rotation = transform.rotation;
+                rotation.y = 0f;
+                transform.rotation = rotation;
+                transform.rotation = Quaternion.Euler(0f, 0f, 180f);
                 uno = false;
             }
-            transform.Translate(Vector3.right*s, Space.World);
-            transform.Translate(Vector3.up*x, Space.World);
+            transform.Translate(Vector3.right*moveX, Space.World);
+            transform.Translate(Vector3.up*moveY, Space.World);
             if (!(transform.position.x >= -5.173882f))
             {
                 transform.position = new Vector3(5.173882f, transform.position.y, transform.position.z);
@@ -139,14 +129,10 @@ public class playaernave : MonoBehaviour
 
     public void HutGuI()
     {
-        var a = new Rect(5f, 25f, 120f, 20f);
-        var b = RuntimeServices.op_Addition("Lives : ",
-            playaernave.Lives.ToString());
-        GUI.Label(a, b);
-        var rect = new Rect(5f, 50f, 240f, 20f);
-        var str = RuntimeServices.op_Addition("Escudo Energetico : ",
-            Generictransporte.EscudoE.ToString());
-        GUI.Label(rect, str);
+        GUI.Label(new Rect(5f, 25f, 120f, 20f), RuntimeServices.op_Addition("Lives : ",
+            playaernave.Lives.ToString()));
+        GUI.Label(new Rect(5f, 50f, 240f, 20f), RuntimeServices.op_Addition("Escudo Energetico : ",
+            Generictransporte.EscudoE.ToString()));
     }
 
     public void Main()

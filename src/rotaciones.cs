@@ -12,7 +12,7 @@ public class rotaciones : MonoBehaviour
 
     public float valocidadrotacion;
 
-    public Vector3 direccion = default(Vector3);
+    public Vector3 direccion;
 
     public float rot;
 
@@ -24,15 +24,11 @@ public class rotaciones : MonoBehaviour
 
     public void Update()
     {
-        var inputButton = move;
-        if (Input.GetButton(inputButton))
+        if (Input.GetButton(move))
         {
-            var v3 = Input.GetAxis(move)*Time.deltaTime;
-            var v4 = valocidadrotacion;
-            rot = Mathf.Clamp(rot + v3*v4, MenR, MaxR);
-            var v1 = Quaternion.Euler(
+            rot = Mathf.Clamp(rot + Input.GetAxis(move)*Time.deltaTime*valocidadrotacion, MenR, MaxR);
+            transform.localRotation = Quaternion.Euler(
                 rot*new Vector3(direccion.x, direccion.y, direccion.z));
-            transform.localRotation = v1;
         }
         else
         {

@@ -80,14 +80,12 @@ public class videotwo : MonoBehaviour
     {
         if (IdiomaSelect == 0)
         {
-            var rect = new Rect(0f, 0f, Screen.width, Screen.height);
-            GUI.DrawTexture(rect, Video);
+            GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), Video);
             played = true;
         }
         else
         {
-            var v2 = new Rect(0f, 0f, Screen.width, Screen.height);
-            GUI.DrawTexture(v2, Video);
+            GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), Video);
         }
         played = true;
     }
