@@ -295,12 +295,11 @@ public class Playerscript : MonoBehaviour
     /// </summary>
     public virtual void ApplyDamage(float info)
     {
-        float num = info;
         if (this.invincible)
         {
             return;
         }
-        this.hp -= num;
+        this.hp -= info;
         Bullet.Sprees = 0;
         MedalManager.OnceSpree = true;
         MedalManager.OnceKillingFrenzy = true;
@@ -361,9 +360,9 @@ public class Playerscript : MonoBehaviour
     {
         if (this.state != State.Explosion)
         {
-            Vector3 vector = new Vector3(Input.GetAxis("Horizontal"), 0f, Input.GetAxis("Vertical"));
+            Vector3 input = new Vector3(Input.GetAxis("Horizontal"), 0f, Input.GetAxis("Vertical"));
             // Space.World keeps movement aligned to the world axes even though the ship is tilted.
-            this.myTransfrom.Translate(this.speed*vector*Time.deltaTime, Space.World);
+            this.myTransfrom.Translate(this.speed*input*Time.deltaTime, Space.World);
             // Clamping happens before the gain below, so energy can sit slightly above _maxenergy
             // for one frame until the next clamp.
             if (this.energy >= this._maxenergy)
@@ -389,9 +388,9 @@ public class Playerscript : MonoBehaviour
             // Target roll: full right input gives 30 degrees at the default tiltAngle, so the
             // target is Euler(120, 90, 90); Slerp then eases toward it each frame rather than
             // snapping.
-            float num = Input.GetAxis("Horizontal")*this.tiltAngle;
-            Quaternion b = Quaternion.Euler(90f + num, 90f, 90f);
-            this.transform.rotation = Quaternion.Slerp(this.transform.rotation, b, Time.deltaTime*this.smooth);
+            float roll = Input.GetAxis("Horizontal")*this.tiltAngle;
+            Quaternion target = Quaternion.Euler(90f + roll, 90f, 90f);
+            this.transform.rotation = Quaternion.Slerp(this.transform.rotation, target, Time.deltaTime*this.smooth);
             // GetButtonDown is true only on the frame of the press, so holding Fire1 does not keep
             // firing.
             if (Input.GetButtonDown("Fire1"))
@@ -504,26 +503,17 @@ public class Playerscript : MonoBehaviour
     {
         if (!Playerscript.activarshoot4)
         {
-            float x = this.myTransfrom.position.x;
-            float num = -1f;
-            Vector3 position = this.myTransfrom.position;
-            Vector3 position2 = new Vector3(x, num, position.z + 0.05f);
-            UnityEngine.Object.Instantiate(this.ProjectilePrefab, position2, Quaternion.identity);
+            UnityEngine.Object.Instantiate(this.ProjectilePrefab,
+                new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
             if (Playerscript.activarshoot2)
             {
-                float x2 = this.myTransfrom.position.x - 0.03f;
-                float num2 = -1f;
-                Vector3 position3 = this.myTransfrom.position;
-                Vector3 position4 = new Vector3(x2, num2, position3.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab, position4, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab,
+                    new Vector3(this.myTransfrom.position.x - 0.03f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
             }
             if (Playerscript.activarshoot3)
             {
-                float x3 = this.myTransfrom.position.x + 0.03f;
-                float num3 = -1f;
-                Vector3 position5 = this.myTransfrom.position;
-                Vector3 position6 = new Vector3(x3, num3, position5.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab, position6, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab,
+                    new Vector3(this.myTransfrom.position.x + 0.03f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
             }
         }
         else
@@ -542,104 +532,59 @@ public class Playerscript : MonoBehaviour
             if (!Playerscript.activarshoot5 && !Playerscript.activarshoot6 && !Playerscript.activarshoot7 &&
                 !Playerscript.activarshoot8)
             {
-                float x4 = this.myTransfrom.position.x;
-                float num4 = -1f;
-                Vector3 position7 = this.myTransfrom.position;
-                Vector3 position8 = new Vector3(x4, num4, position7.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab3, position8, Quaternion.identity);
-                float x5 = this.myTransfrom.position.x - 0.05f;
-                float num5 = -1f;
-                Vector3 position9 = this.myTransfrom.position;
-                Vector3 position10 = new Vector3(x5, num5, position9.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab2, position10, Quaternion.identity);
-                float x6 = this.myTransfrom.position.x + 0.05f;
-                float num6 = -1f;
-                Vector3 position11 = this.myTransfrom.position;
-                Vector3 position12 = new Vector3(x6, num6, position11.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab2, position12, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab3,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab2,
+                    new Vector3(this.myTransfrom.position.x - 0.05f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab2,
+                    new Vector3(this.myTransfrom.position.x + 0.05f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
             }
             // Six different prefabs, ProjectilePrefab4 to ProjectilePrefab9, all spawned from the
             // same point.
             if (Playerscript.activarshoot5 && !Playerscript.activarshoot6 && !Playerscript.activarshoot7 &&
                 !Playerscript.activarshoot8)
             {
-                float x7 = this.myTransfrom.position.x;
-                float num7 = -1f;
-                Vector3 position13 = this.myTransfrom.position;
-                Vector3 position14 = new Vector3(x7, num7, position13.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab4, position14, Quaternion.identity);
-                float x8 = this.myTransfrom.position.x;
-                float num8 = -1f;
-                Vector3 position15 = this.myTransfrom.position;
-                Vector3 position16 = new Vector3(x8, num8, position15.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab5, position16, Quaternion.identity);
-                float x9 = this.myTransfrom.position.x;
-                float num9 = -1f;
-                Vector3 position17 = this.myTransfrom.position;
-                Vector3 position18 = new Vector3(x9, num9, position17.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab6, position18, Quaternion.identity);
-                float x10 = this.myTransfrom.position.x;
-                float num10 = -1f;
-                Vector3 position19 = this.myTransfrom.position;
-                Vector3 position20 = new Vector3(x10, num10, position19.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab7, position20, Quaternion.identity);
-                float x11 = this.myTransfrom.position.x;
-                float num11 = -1f;
-                Vector3 position21 = this.myTransfrom.position;
-                Vector3 position22 = new Vector3(x11, num11, position21.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab8, position22, Quaternion.identity);
-                float x12 = this.myTransfrom.position.x;
-                float num12 = -1f;
-                Vector3 position23 = this.myTransfrom.position;
-                Vector3 position24 = new Vector3(x12, num12, position23.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab9, position24, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab4,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab5,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab6,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab7,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab8,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab9,
+                    new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
             }
             // Two prefabs 0.05 to the left and two 0.05 to the right.
             if (Playerscript.activarshoot6 && !Playerscript.activarshoot7 && !Playerscript.activarshoot8)
             {
-                float x13 = this.myTransfrom.position.x - 0.05f;
-                float num13 = -1f;
-                Vector3 position25 = this.myTransfrom.position;
-                Vector3 position26 = new Vector3(x13, num13, position25.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab10, position26, Quaternion.identity);
-                float x14 = this.myTransfrom.position.x - 0.05f;
-                float num14 = -1f;
-                Vector3 position27 = this.myTransfrom.position;
-                Vector3 position28 = new Vector3(x14, num14, position27.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab11, position28, Quaternion.identity);
-                float x15 = this.myTransfrom.position.x + 0.05f;
-                float num15 = -1f;
-                Vector3 position29 = this.myTransfrom.position;
-                Vector3 position30 = new Vector3(x15, num15, position29.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab12, position30, Quaternion.identity);
-                float x16 = this.myTransfrom.position.x + 0.05f;
-                float num16 = -1f;
-                Vector3 position31 = this.myTransfrom.position;
-                Vector3 position32 = new Vector3(x16, num16, position31.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab13, position32, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab10,
+                    new Vector3(this.myTransfrom.position.x - 0.05f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab11,
+                    new Vector3(this.myTransfrom.position.x - 0.05f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab12,
+                    new Vector3(this.myTransfrom.position.x + 0.05f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab13,
+                    new Vector3(this.myTransfrom.position.x + 0.05f, -1f, this.myTransfrom.position.z + 0.05f), Quaternion.identity);
             }
             // Five copies of ProjectilePrefab14 at one point with the same rotation.
             if (Playerscript.activarshoot7 && !Playerscript.activarshoot8)
             {
-                float x17 = this.myTransfrom.position.x;
-                float num17 = -1f;
-                Vector3 position33 = this.myTransfrom.position;
-                Vector3 position34 = new Vector3(x17, num17, position33.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, position34, Quaternion.identity);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, position34, Quaternion.identity);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, position34, Quaternion.identity);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, position34, Quaternion.identity);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, position34, Quaternion.identity);
+                Vector3 shotPosition = new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, shotPosition, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, shotPosition, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, shotPosition, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, shotPosition, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab14, shotPosition, Quaternion.identity);
             }
             // Two copies of ProjectilePrefab15 at one point.
             if (Playerscript.activarshoot8)
             {
-                float x18 = this.myTransfrom.position.x;
-                float num18 = -1f;
-                Vector3 position35 = this.myTransfrom.position;
-                Vector3 position36 = new Vector3(x18, num18, position35.z + 0.05f);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab15, position36, Quaternion.identity);
-                UnityEngine.Object.Instantiate(this.ProjectilePrefab15, position36, Quaternion.identity);
+                Vector3 shotPosition = new Vector3(this.myTransfrom.position.x, -1f, this.myTransfrom.position.z + 0.05f);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab15, shotPosition, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.ProjectilePrefab15, shotPosition, Quaternion.identity);
             }
         }
     }
