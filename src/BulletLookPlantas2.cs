@@ -5,7 +5,6 @@
  */
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class BulletLookPlantas2 : MonoBehaviour
@@ -26,7 +25,7 @@ public class BulletLookPlantas2 : MonoBehaviour
 
     public virtual void Start()
     {
-        enemyturrey_script = (Enemyturret) ((Component)this).gameObject.GetComponent(typeof(Enemyturret));
+        enemyturrey_script = (Enemyturret) gameObject.GetComponent(typeof(Enemyturret));
         PLayer = GameObject.FindWithTag("Player");
     }
 
@@ -55,12 +54,12 @@ public class BulletLookPlantas2 : MonoBehaviour
         // The integer Random.Range excludes its upper bound, so the index runs from 0 to Length -
         // 1.
         _target = _targets[UnityEngine.Random.Range(0, _targets.Length)].transform;
-        GameObject gameObject = (GameObject)Instantiate(PrefabDispro, PLayer.transform.position, PLayer.transform.rotation);
-        Vector3 position = _target.position;
+        GameObject go = (GameObject)Instantiate(PrefabDispro, PLayer.transform.position, PLayer.transform.rotation);
+        Vector3 targetPosition = _target.position;
         // The projectile must face the target first because the force below is relative, along its
         // local forward axis; VelocityChange adds aceleracion as speed regardless of mass.
-        gameObject.transform.LookAt(position);
-        ((Component)((GameObject)gameObject).rigidbody).transform.LookAt(position);
-        ((GameObject)gameObject).rigidbody.AddRelativeForce(new Vector3(0, 0, aceleracion), ForceMode.VelocityChange);
+        go.transform.LookAt(targetPosition);
+        go.rigidbody.transform.LookAt(targetPosition);
+        go.rigidbody.AddRelativeForce(new Vector3(0, 0, aceleracion), ForceMode.VelocityChange);
     }
 }

@@ -97,10 +97,10 @@ public class DialogueManager : MonoBehaviour
         this.AudioManager = (AudioSource)this.ContenedorAudio.GetComponent(typeof(AudioSource));
         if (this.IdiomaSelect == 0)
         {
-            ((MonoBehaviour)this).enabled = false;
+            this.enabled = false;
         }
-        this.myTransform = ((Component)this).transform;
-        this.window = new Rect((float)UnityEngine.Screen.width * 0.001f, (float)UnityEngine.Screen.height * 0.82f, (float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.4f);
+        this.myTransform = this.transform;
+        this.window = new Rect(UnityEngine.Screen.width * 0.001f, UnityEngine.Screen.height * 0.82f, UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.4f);
     }
 
     public virtual void LateUpdate()
@@ -109,7 +109,7 @@ public class DialogueManager : MonoBehaviour
         {
             this.AddText(this.dialogos[0]);
             this.StartCoroutine_Auto(this.activeDialogue1(3));
-            this.Invoke("RespuestasSantos", (float)3);
+            this.Invoke("RespuestasSantos", 3);
             if (!this.AudioManager.isPlaying)
             {
                 this.AudioManager.clip = this.Audios[0];
@@ -126,7 +126,7 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue1(4));
-            this.Invoke("RespuestasSantos3", (float)4);
+            this.Invoke("RespuestasSantos3", 4);
             this.AddText(this.dialogos[6]);
             this.Once2 = false;
         }
@@ -139,7 +139,7 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue2(3));
-            this.Invoke("RespuestaShaina6", (float)3);
+            this.Invoke("RespuestaShaina6", 3);
             this.AddText(this.dialogos[14]);
             this.Once3 = false;
         }
@@ -152,7 +152,7 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue1(5));
-            this.Invoke("RespuestaTorreta1", (float)5);
+            this.Invoke("RespuestaTorreta1", 5);
             this.AddText(this.dialogos[20]);
             this.Once4 = false;
         }
@@ -165,7 +165,7 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue1(3));
-            this.Invoke("RespuestasSantos9", (float)3);
+            this.Invoke("RespuestasSantos9", 3);
             this.AddText(this.dialogos[26]);
             this.Once5 = false;
         }
@@ -178,7 +178,7 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue1(3));
-            this.Invoke("RespuestasSantos12", (float)3);
+            this.Invoke("RespuestasSantos12", 3);
             this.AddText(this.dialogos[33]);
             this.Once6 = false;
         }
@@ -191,7 +191,7 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue1(5));
-            this.Invoke("RespuestasSantos15", (float)5);
+            this.Invoke("RespuestasSantos15", 5);
             this.AddText(this.dialogos[40]);
             this.Once7 = false;
         }
@@ -204,11 +204,11 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue2(5));
-            this.Invoke("RespuestaShaina17", (float)5);
+            this.Invoke("RespuestaShaina17", 5);
             this.AddText(this.dialogos[47]);
             this.Once8 = false;
         }
-        if ((UnityEngine.Object)this.Boss3 && this.Boss3.active && this.Once9)
+        if (this.Boss3 && this.Boss3.active && this.Once9)
         {
             if (!this.AudioManager.isPlaying)
             {
@@ -217,11 +217,11 @@ public class DialogueManager : MonoBehaviour
             }
             this.currentWord = string.Empty;
             this.StartCoroutine_Auto(this.activeDialogue1(4));
-            this.Invoke("RespuestasSantos21", (float)4);
+            this.Invoke("RespuestasSantos21", 4);
             this.AddText(this.dialogos[55]);
             this.Once9 = false;
         }
-        if (!(UnityEngine.Object)this.Boss3 && this.Once10)
+        if (!this.Boss3 && this.Once10)
         {
             if (!this.AudioManager.isPlaying)
             {
@@ -231,7 +231,7 @@ public class DialogueManager : MonoBehaviour
             this.currentWord = string.Empty;
             this.dialogo3 = this.dialogo4;
             this.StartCoroutine_Auto(this.activeDialogue3(6));
-            this.Invoke("RespuestaShaina24", (float)6);
+            this.Invoke("RespuestaShaina24", 6);
             this.AddText(this.dialogos[63]);
             this.Once10 = false;
         }
@@ -242,7 +242,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[1]);
         this.StartCoroutine_Auto(this.activeDialogue2(7));
-        this.Invoke("RespuestaShaina", (float)7);
+        this.Invoke("RespuestaShaina", 7);
         if (!this.AudioManager.isPlaying)
         {
             this.AudioManager.clip = this.Audios[1];
@@ -257,7 +257,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[2]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos2", (float)5);
+        this.Invoke("RespuestasSantos2", 5);
     }
 
     public virtual void RespuestasSantos2()
@@ -270,7 +270,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[3]);
         this.StartCoroutine_Auto(this.activeDialogue2(5));
-        this.Invoke("RespuestaShaina2", (float)5);
+        this.Invoke("RespuestaShaina2", 5);
     }
 
     public virtual void RespuestaShaina2()
@@ -295,7 +295,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[7]);
         this.StartCoroutine_Auto(this.activeDialogue2(2));
-        this.Invoke("RespuestaShaina3", (float)2);
+        this.Invoke("RespuestaShaina3", 2);
     }
 
     public virtual void RespuestaShaina3()
@@ -308,7 +308,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[8]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos4", (float)5);
+        this.Invoke("RespuestasSantos4", 5);
     }
 
     public virtual void RespuestasSantos4()
@@ -321,7 +321,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[9]);
         this.StartCoroutine_Auto(this.activeDialogue2(4));
-        this.Invoke("RespuestaShaina4", (float)4);
+        this.Invoke("RespuestaShaina4", 4);
     }
 
     public virtual void RespuestaShaina4()
@@ -334,7 +334,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[10]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestasSantos5", (float)4);
+        this.Invoke("RespuestasSantos5", 4);
     }
 
     public virtual void RespuestasSantos5()
@@ -347,7 +347,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[11]);
         this.StartCoroutine_Auto(this.activeDialogue2(5));
-        this.Invoke("RespuestaShaina5", (float)5);
+        this.Invoke("RespuestaShaina5", 5);
     }
 
     public virtual void RespuestaShaina5()
@@ -372,7 +372,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[15]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos6", (float)5);
+        this.Invoke("RespuestasSantos6", 5);
     }
 
     public virtual void RespuestasSantos6()
@@ -385,7 +385,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[16]);
         this.StartCoroutine_Auto(this.activeDialogue2(7));
-        this.Invoke("RespuestaShaina7", (float)7);
+        this.Invoke("RespuestaShaina7", 7);
     }
 
     public virtual void RespuestaShaina7()
@@ -398,7 +398,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[17]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos7", (float)5);
+        this.Invoke("RespuestasSantos7", 5);
     }
 
     public virtual void RespuestasSantos7()
@@ -423,7 +423,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[21]);
         this.StartCoroutine_Auto(this.activeDialogue3(2));
-        this.Invoke("RespuestaShaina8", (float)2);
+        this.Invoke("RespuestaShaina8", 2);
     }
 
     public virtual void RespuestaShaina8()
@@ -436,7 +436,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[22]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestaTorreta2", (float)4);
+        this.Invoke("RespuestaTorreta2", 4);
     }
 
     public virtual void RespuestaTorreta2()
@@ -449,7 +449,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[21]);
         this.StartCoroutine_Auto(this.activeDialogue3(2));
-        this.Invoke("RespuestaShaina9", (float)2);
+        this.Invoke("RespuestaShaina9", 2);
     }
 
     public virtual void RespuestaShaina9()
@@ -462,7 +462,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[23]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestasSantos8", (float)4);
+        this.Invoke("RespuestasSantos8", 4);
     }
 
     public virtual void RespuestasSantos8()
@@ -487,7 +487,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[27]);
         this.StartCoroutine_Auto(this.activeDialogue2(4));
-        this.Invoke("RespuestaShaina11", (float)4);
+        this.Invoke("RespuestaShaina11", 4);
     }
 
     public virtual void RespuestaShaina11()
@@ -500,7 +500,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[28]);
         this.StartCoroutine_Auto(this.activeDialogue1(3));
-        this.Invoke("RespuestasSantos10", (float)3);
+        this.Invoke("RespuestasSantos10", 3);
     }
 
     public virtual void RespuestasSantos10()
@@ -513,7 +513,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[29]);
         this.StartCoroutine_Auto(this.activeDialogue2(6));
-        this.Invoke("RespuestaShaina12", (float)6);
+        this.Invoke("RespuestaShaina12", 6);
     }
 
     public virtual void RespuestaShaina12()
@@ -523,7 +523,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[30]);
         this.StartCoroutine_Auto(this.activeDialogue1(1));
-        this.Invoke("RespuestasSantos11", (float)1);
+        this.Invoke("RespuestasSantos11", 1);
     }
 
     public virtual void RespuestasSantos11()
@@ -531,7 +531,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[31]);
         this.StartCoroutine_Auto(this.activeDialogue2(4));
-        this.Invoke("RespuestaShaina50", (float)4);
+        this.Invoke("RespuestaShaina50", 4);
     }
 
     public virtual void RespuestaShaina50()
@@ -556,7 +556,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[34]);
         this.StartCoroutine_Auto(this.activeDialogue2(2));
-        this.Invoke("RespuestaShaina13", (float)2);
+        this.Invoke("RespuestaShaina13", 2);
     }
 
     public virtual void RespuestaShaina13()
@@ -569,7 +569,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[35]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos13", (float)5);
+        this.Invoke("RespuestasSantos13", 5);
     }
 
     public virtual void RespuestasSantos13()
@@ -582,7 +582,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[36]);
         this.StartCoroutine_Auto(this.activeDialogue2(4));
-        this.Invoke("RespuestaShaina14", (float)4);
+        this.Invoke("RespuestaShaina14", 4);
     }
 
     public virtual void RespuestaShaina14()
@@ -595,7 +595,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[37]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestasSantos14", (float)4);
+        this.Invoke("RespuestasSantos14", 4);
     }
 
     public virtual void RespuestasSantos14()
@@ -620,7 +620,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[41]);
         this.StartCoroutine_Auto(this.activeDialogue2(3));
-        this.Invoke("RespuestaShaina15", (float)3);
+        this.Invoke("RespuestaShaina15", 3);
     }
 
     public virtual void RespuestaShaina15()
@@ -633,7 +633,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[42]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestasSantos16", (float)4);
+        this.Invoke("RespuestasSantos16", 4);
     }
 
     public virtual void RespuestasSantos16()
@@ -646,7 +646,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[43]);
         this.StartCoroutine_Auto(this.activeDialogue2(3));
-        this.Invoke("RespuestaShaina16", (float)3);
+        this.Invoke("RespuestaShaina16", 3);
     }
 
     public virtual void RespuestaShaina16()
@@ -659,7 +659,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[44]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestasSantos17", (float)4);
+        this.Invoke("RespuestasSantos17", 4);
     }
 
     public virtual void RespuestasSantos17()
@@ -684,7 +684,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[48]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos18", (float)5);
+        this.Invoke("RespuestasSantos18", 5);
     }
 
     public virtual void RespuestasSantos18()
@@ -697,7 +697,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[49]);
         this.StartCoroutine_Auto(this.activeDialogue2(3));
-        this.Invoke("RespuestaShaina19", (float)3);
+        this.Invoke("RespuestaShaina19", 3);
     }
 
     public virtual void RespuestaShaina19()
@@ -710,7 +710,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[50]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos19", (float)5);
+        this.Invoke("RespuestasSantos19", 5);
     }
 
     public virtual void RespuestasSantos19()
@@ -723,7 +723,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[51]);
         this.StartCoroutine_Auto(this.activeDialogue2(3));
-        this.Invoke("RespuestaShaina20", (float)3);
+        this.Invoke("RespuestaShaina20", 3);
     }
 
     public virtual void RespuestaShaina20()
@@ -736,7 +736,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[52]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos20", (float)5);
+        this.Invoke("RespuestasSantos20", 5);
     }
 
     public virtual void RespuestasSantos20()
@@ -761,7 +761,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[56]);
         this.StartCoroutine_Auto(this.activeDialogue2(2));
-        this.Invoke("RespuestaShaina21", (float)2);
+        this.Invoke("RespuestaShaina21", 2);
     }
 
     public virtual void RespuestaShaina21()
@@ -774,7 +774,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[57]);
         this.StartCoroutine_Auto(this.activeDialogue1(4));
-        this.Invoke("RespuestasSantos22", (float)4);
+        this.Invoke("RespuestasSantos22", 4);
     }
 
     public virtual void RespuestasSantos22()
@@ -787,7 +787,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[58]);
         this.StartCoroutine_Auto(this.activeDialogue2(5));
-        this.Invoke("RespuestaShaina22", (float)5);
+        this.Invoke("RespuestaShaina22", 5);
     }
 
     public virtual void RespuestaShaina22()
@@ -800,7 +800,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[59]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos23", (float)5);
+        this.Invoke("RespuestasSantos23", 5);
     }
 
     public virtual void RespuestasSantos23()
@@ -813,7 +813,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[60]);
         this.StartCoroutine_Auto(this.activeDialogue2(2));
-        this.Invoke("RespuestaShaina23", (float)3);
+        this.Invoke("RespuestaShaina23", 3);
     }
 
     public virtual void RespuestaShaina23()
@@ -838,7 +838,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[64]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestaDarwin1", (float)5);
+        this.Invoke("RespuestaDarwin1", 5);
     }
 
     public virtual void RespuestaDarwin1()
@@ -851,7 +851,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[65]);
         this.StartCoroutine_Auto(this.activeDialogue3(7));
-        this.Invoke("RespuestasSantos24", (float)7);
+        this.Invoke("RespuestasSantos24", 7);
     }
 
     public virtual void RespuestasSantos24()
@@ -864,7 +864,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[66]);
         this.StartCoroutine_Auto(this.activeDialogue2(4));
-        this.Invoke("RespuestasSantos25", (float)13);
+        this.Invoke("RespuestasSantos25", 13);
     }
 
     public virtual void RespuestasSantos25()
@@ -877,7 +877,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[69]);
         this.StartCoroutine_Auto(this.activeDialogue2(7));
-        this.Invoke("RespuestaShaina25", (float)7);
+        this.Invoke("RespuestaShaina25", 7);
     }
 
     public virtual void RespuestaShaina25()
@@ -890,7 +890,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[70]);
         this.StartCoroutine_Auto(this.activeDialogue1(5));
-        this.Invoke("RespuestasSantos26", (float)5);
+        this.Invoke("RespuestasSantos26", 5);
     }
 
     public virtual void RespuestasSantos26()
@@ -903,7 +903,7 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[71]);
         this.StartCoroutine_Auto(this.activeDialogue2(8));
-        this.Invoke("RespuestaShaina26", (float)8);
+        this.Invoke("RespuestaShaina26", 8);
     }
 
     public virtual void RespuestaShaina26()
@@ -916,19 +916,19 @@ public class DialogueManager : MonoBehaviour
         this.currentWord = string.Empty;
         this.AddText(this.dialogos[72]);
         this.StartCoroutine_Auto(this.activeDialogue1(7));
-        this.Invoke("Credits", (float)7);
+        this.Invoke("Credits", 7);
     }
 
     public virtual void Credits()
     {
         this.Creditos.SetActiveRecursively(true);
         UnityEngine.Object.Destroy(this.Videofinal.gameObject);
-        this.Invoke("FinalScene", (float)2);
+        this.Invoke("FinalScene", 2);
     }
 
     public virtual void FinalScene()
     {
-        UnityEngine.Application.LoadLevel(checked(UnityEngine.Application.loadedLevel + 1));
+        UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel + 1);
     }
 
     public virtual void AddText(string newText)
@@ -949,38 +949,38 @@ public class DialogueManager : MonoBehaviour
             {
                 break;
             }
-            this.currentWord = RuntimeServices.op_Addition(this.currentWord, (object)chars[i]);
+            this.currentWord = RuntimeServices.op_Addition(this.currentWord, chars[i]);
             yield return new WaitForSeconds(this.letterPause);
-            i = checked(i + 1);
+            i = i + 1;
         }
     }
 
     public virtual void OnGUI()
     {
         GUI.skin = this.skin;
-        this.window = GUI.Window(5, this.window, new GUI.WindowFunction(((DialogueManager)this).GlobalChatWindow), string.Empty);
+        this.window = GUI.Window(5, this.window, new GUI.WindowFunction(this.GlobalChatWindow), string.Empty);
     }
 
     public virtual void GlobalChatWindow(int id)
     {
-        GUILayout.BeginVertical((GUILayoutOption[])new GUILayoutOption[0]);
+        GUILayout.BeginVertical(new GUILayoutOption[0]);
         if (this.image1)
         {
-            GUI.Label(new Rect((float)10, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.3f, (float)UnityEngine.Screen.height * 0.1f), this.currentWord);
-            GUI.DrawTexture(new Rect((float)0, (float)UnityEngine.Screen.height * 0.0001f, (float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.2f), (Texture)this.dialogo1);
+            GUI.Label(new Rect(10, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.3f, UnityEngine.Screen.height * 0.1f), this.currentWord);
+            GUI.DrawTexture(new Rect(0, UnityEngine.Screen.height * 0.0001f, UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.2f), this.dialogo1);
         }
         if (this.image2)
         {
-            GUI.Label(new Rect((float)10, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.3f, (float)UnityEngine.Screen.height * 0.1f), this.currentWord);
-            GUI.DrawTexture(new Rect((float)0, (float)UnityEngine.Screen.height * 0.0001f, (float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.2f), (Texture)this.dialogo2);
+            GUI.Label(new Rect(10, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.3f, UnityEngine.Screen.height * 0.1f), this.currentWord);
+            GUI.DrawTexture(new Rect(0, UnityEngine.Screen.height * 0.0001f, UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.2f), this.dialogo2);
         }
         if (this.image3)
         {
-            GUI.Label(new Rect((float)10, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.3f, (float)UnityEngine.Screen.height * 0.1f), this.currentWord);
-            GUI.DrawTexture(new Rect((float)0, (float)UnityEngine.Screen.height * 0.0001f, (float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.2f), (Texture)this.dialogo3);
+            GUI.Label(new Rect(10, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.3f, UnityEngine.Screen.height * 0.1f), this.currentWord);
+            GUI.DrawTexture(new Rect(0, UnityEngine.Screen.height * 0.0001f, UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.2f), this.dialogo3);
         }
         GUILayout.EndVertical();
-        this.scrollPosition = GUILayout.BeginScrollView(this.scrollPosition, (GUILayoutOption[])new GUILayoutOption[0]);
+        this.scrollPosition = GUILayout.BeginScrollView(this.scrollPosition, new GUILayoutOption[0]);
         GUILayout.EndScrollView();
         this.scrollPosition.y = 1000000f;
     }
@@ -988,27 +988,27 @@ public class DialogueManager : MonoBehaviour
     public virtual IEnumerator activeDialogue1(int Seconds)
     {
         this.image1 = true;
-        yield return (object)new WaitForSeconds((float)Seconds);
+        yield return new WaitForSeconds(Seconds);
         this.image1 = false;
     }
 
     public virtual IEnumerator activeDialogue2(int Seconds)
     {
         this.image2 = true;
-        yield return (object)new WaitForSeconds((float)Seconds);
+        yield return new WaitForSeconds(Seconds);
         this.image2 = false;
     }
 
     public virtual IEnumerator activeDialogue3(int Seconds)
     {
         this.image3 = true;
-        yield return (object)new WaitForSeconds((float)Seconds);
+        yield return new WaitForSeconds(Seconds);
         this.image3 = false;
     }
 
     public virtual void Extermination()
     {
-        UnityEngine.Object.Destroy(((Component)this).gameObject);
+        UnityEngine.Object.Destroy(this.gameObject);
     }
 
     public virtual void Main()

@@ -113,7 +113,7 @@ public class EnemyCocuyo : MonoBehaviour
             Instantiate(newEnemy, transform.position, transform.rotation); 
             _once2=false;
             }
-    Object.DestroyObject((UnityEngine.Object) gameObject);
+    Object.DestroyObject(gameObject);
 
     }
 }

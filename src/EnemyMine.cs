@@ -97,7 +97,7 @@ public class EnemyMine : MonoBehaviour
     public virtual void DestroyNow()
     {
             Instantiate (ExplosionPrefab, transform.position, transform.rotation);
-            Object.DestroyObject((UnityEngine.Object) gameObject);
+            Object.DestroyObject(gameObject);
 
     }
 }

@@ -180,7 +180,7 @@ public class EnemySaber : MonoBehaviour
     {
             Instantiate (ExplosionPrefab, transform.position, transform.rotation);
         Instantiate(newEnemy, transform.position, transform.rotation);
-            Object.DestroyObject((UnityEngine.Object) gameObject);
+            Object.DestroyObject(gameObject);
 
     }
 }

@@ -117,7 +117,7 @@ public class Enemykamikaze : MonoBehaviour
             Instantiate(newEnemy, transform.position, transform.rotation); 
             _once2=false;
             }
-    Object.DestroyObject((UnityEngine.Object) gameObject);
+    Object.DestroyObject(gameObject);
 
     }
 }

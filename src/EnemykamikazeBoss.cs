@@ -98,7 +98,7 @@ public class EnemykamikazeBoss : MonoBehaviour
             Instantiate(newEnemy, transform.position, transform.rotation); 
             _once2=false;
             }
-    Object.DestroyObject((UnityEngine.Object) gameObject);
+    Object.DestroyObject(gameObject);
 
     }
 }

@@ -48,13 +48,13 @@ public class Menu_GUIENG : MonoBehaviour
 		}
 		Screen.lockCursor = false;
 		myPlayerName = PlayerPrefs.GetString("playerName");
-		windowRect1 = new Rect(checked((float)(Screen.width / 2 - 310)), checked((float)(Screen.height / 2 - 90)), (float)380, (float)280);
-		windowRect2 = new Rect(checked((float)(Screen.width / 2 + 85)), checked((float)(Screen.height / 2 - 90)), (float)220, (float)100);
-		windowRect3 = new Rect(checked((float)(Screen.width / 2 + 85)), checked((float)(Screen.height / 2 + 55)), (float)220, (float)100);
+		windowRect1 = new Rect(Screen.width / 2 - 310, Screen.height / 2 - 90, 380, 280);
+		windowRect2 = new Rect(Screen.width / 2 + 85, Screen.height / 2 - 90, 220, 100);
+		windowRect3 = new Rect(Screen.width / 2 + 85, Screen.height / 2 + 55, 220, 100);
 		// These are sized by screen fractions, so on a 1000-wide screen the prompt starts at x =
 		// 429.
-		windowRect4 = new Rect(((float)Screen.width) * 0.429f, ((float)Screen.height) * 0.1f, ((float)Screen.width) * 0.55f, ((float)Screen.height) * 0.3f);
-		windowRect5 = new Rect(((float)Screen.width) * 0.425f, ((float)Screen.height) * 0.15f, ((float)Screen.width) * 0.15f, ((float)Screen.height) * 0.3f);
+		windowRect4 = new Rect(Screen.width * 0.429f, Screen.height * 0.1f, Screen.width * 0.55f, Screen.height * 0.3f);
+		windowRect5 = new Rect(Screen.width * 0.425f, Screen.height * 0.15f, Screen.width * 0.15f, Screen.height * 0.3f);
 		playNowMode = false;
 	}
 
@@ -77,11 +77,11 @@ public class Menu_GUIENG : MonoBehaviour
 			}
 			if (myPlayerName == string.Empty)
 			{
-				GUI.Label(new Rect(((float)Screen.width) * 0.39f, ((float)Screen.height) * 0.2f, ((float)Screen.width) * 0.55f, ((float)Screen.height) * 0.1f), "After entering your name you can start playing!");
+				GUI.Label(new Rect(Screen.width * 0.39f, Screen.height * 0.2f, Screen.width * 0.55f, Screen.height * 0.1f), "After entering your name you can start playing!");
 			}
 			else
 			{
-				if (GUI.Button(new Rect(((float)Screen.width) * 0.415f, ((float)Screen.height) * 0.78f, ((float)Screen.width) * 0.05f, ((float)Screen.height) * 0.04f), "<--"))
+				if (GUI.Button(new Rect(Screen.width * 0.415f, Screen.height * 0.78f, Screen.width * 0.05f, Screen.height * 0.04f), "<--"))
 				{
 					desOscurecer.active = true;
 					// Both arrows flip between ship 0 and ship 1: here 0 becomes 1 and 1 becomes
@@ -92,10 +92,10 @@ public class Menu_GUIENG : MonoBehaviour
 					}
 					else
 					{
-						mySpaceSelect = checked(mySpaceSelect - 1);
+						mySpaceSelect = mySpaceSelect - 1;
 					}
 				}
-				if (GUI.Button(new Rect(((float)Screen.width) * 0.485f, ((float)Screen.height) * 0.78f, ((float)Screen.width) * 0.05f, ((float)Screen.height) * 0.04f), "-->"))
+				if (GUI.Button(new Rect(Screen.width * 0.485f, Screen.height * 0.78f, Screen.width * 0.05f, Screen.height * 0.04f), "-->"))
 				{
 					desOscurecer.active = true;
 					if (mySpaceSelect >= 1)
@@ -104,11 +104,11 @@ public class Menu_GUIENG : MonoBehaviour
 					}
 					else
 					{
-						mySpaceSelect = checked(mySpaceSelect + 1);
+						mySpaceSelect = mySpaceSelect + 1;
 					}
 				}
-				GUI.Label(new Rect((float)560, (float)55, (float)260, (float)100), string.Empty);
-				if (GUI.Button(new Rect(((float)Screen.width) * 0.425f, ((float)Screen.height) * 0.92f, ((float)Screen.width) * 0.1f, ((float)Screen.height) * 0.04f), "Play"))
+				GUI.Label(new Rect(560, 55, 260, 100), string.Empty);
+				if (GUI.Button(new Rect(Screen.width * 0.425f, Screen.height * 0.92f, Screen.width * 0.1f, Screen.height * 0.04f), "Play"))
 				{
 					currentMenu = "playnow";
 					// Scene loading waits for the next OnGUI pass, which takes the playNowMode
@@ -118,14 +118,14 @@ public class Menu_GUIENG : MonoBehaviour
 					PlayerPrefs.SetInt("SpaceSelect", mySpaceSelect);
 					GuiObjetSelect.active = false;
 				}
-				GUI.Label(new Rect(((float)Screen.width) * 0.429f, ((float)Screen.height) * 0.2f, ((float)Screen.width) * 0.15f, ((float)Screen.height) * 0.3f), "Select SpaceShip");
+				GUI.Label(new Rect(Screen.width * 0.429f, Screen.height * 0.2f, Screen.width * 0.15f, Screen.height * 0.3f), "Select SpaceShip");
 			}
 		}
 	}
 
 	public virtual void playNowFunction()
 	{
-		Application.LoadLevel(checked(Application.loadedLevel + 1));
+		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 
 	public virtual void Main()

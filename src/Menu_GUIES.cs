@@ -48,13 +48,13 @@ public class Menu_GUIES : MonoBehaviour
 		// This is set even when the component was just disabled, because disabling does not stop
 		// Start.
 		idiomalisto = true;
-		windowRect1 = new Rect(checked((float)(Screen.width / 2 - 310)), checked((float)(Screen.height / 2 - 90)), (float)380, (float)280);
-		windowRect2 = new Rect(checked((float)(Screen.width / 2 + 85)), checked((float)(Screen.height / 2 - 90)), (float)220, (float)100);
-		windowRect3 = new Rect(checked((float)(Screen.width / 2 + 85)), checked((float)(Screen.height / 2 + 55)), (float)220, (float)100);
-		windowRect4 = new Rect(((float)Screen.width) * 0.429f, ((float)Screen.height) * 0.1f, ((float)Screen.width) * 0.55f, ((float)Screen.height) * 0.3f);
+		windowRect1 = new Rect(Screen.width / 2 - 310, Screen.height / 2 - 90, 380, 280);
+		windowRect2 = new Rect(Screen.width / 2 + 85, Screen.height / 2 - 90, 220, 100);
+		windowRect3 = new Rect(Screen.width / 2 + 85, Screen.height / 2 + 55, 220, 100);
+		windowRect4 = new Rect(Screen.width * 0.429f, Screen.height * 0.1f, Screen.width * 0.55f, Screen.height * 0.3f);
 		// These are fractions of the screen, so on a 1280 by 720 screen the text field sits at
 		// 544, 108.
-		windowRect5 = new Rect(((float)Screen.width) * 0.425f, ((float)Screen.height) * 0.15f, ((float)Screen.width) * 0.15f, ((float)Screen.height) * 0.3f);
+		windowRect5 = new Rect(Screen.width * 0.425f, Screen.height * 0.15f, Screen.width * 0.15f, Screen.height * 0.3f);
 		playNowMode = false;
 	}
 
@@ -76,11 +76,11 @@ public class Menu_GUIES : MonoBehaviour
 			}
 			if (myPlayerName == string.Empty)
 			{
-				GUI.Label(new Rect(((float)Screen.width) * 0.39f, ((float)Screen.height) * 0.2f, ((float)Screen.width) * 0.55f, ((float)Screen.height) * 0.1f), "Primero ingresa tu nombre para poder jugar");
+				GUI.Label(new Rect(Screen.width * 0.39f, Screen.height * 0.2f, Screen.width * 0.55f, Screen.height * 0.1f), "Primero ingresa tu nombre para poder jugar");
 			}
 			else
 			{
-				if (GUI.Button(new Rect(((float)Screen.width) * 0.415f, ((float)Screen.height) * 0.78f, ((float)Screen.width) * 0.05f, ((float)Screen.height) * 0.04f), "<--"))
+				if (GUI.Button(new Rect(Screen.width * 0.415f, Screen.height * 0.78f, Screen.width * 0.05f, Screen.height * 0.04f), "<--"))
 				{
 					desOscurecer.active = true;
 					FadeOut.alphaFadeValue = 1;
@@ -92,10 +92,10 @@ public class Menu_GUIES : MonoBehaviour
 					}
 					else
 					{
-						mySpaceSelect = checked(mySpaceSelect - 1);
+						mySpaceSelect = mySpaceSelect - 1;
 					}
 				}
-				if (GUI.Button(new Rect(((float)Screen.width) * 0.485f, ((float)Screen.height) * 0.78f, ((float)Screen.width) * 0.05f, ((float)Screen.height) * 0.04f), "-->"))
+				if (GUI.Button(new Rect(Screen.width * 0.485f, Screen.height * 0.78f, Screen.width * 0.05f, Screen.height * 0.04f), "-->"))
 				{
 					desOscurecer.active = true;
 					FadeOut.alphaFadeValue = 1;
@@ -105,11 +105,11 @@ public class Menu_GUIES : MonoBehaviour
 					}
 					else
 					{
-						mySpaceSelect = checked(mySpaceSelect + 1);
+						mySpaceSelect = mySpaceSelect + 1;
 					}
 				}
-				GUI.Label(new Rect((float)560, (float)55, (float)260, (float)100), string.Empty);
-				if (GUI.Button(new Rect(((float)Screen.width) * 0.425f, ((float)Screen.height) * 0.92f, ((float)Screen.width) * 0.1f, ((float)Screen.height) * 0.04f), "Jugar"))
+				GUI.Label(new Rect(560, 55, 260, 100), string.Empty);
+				if (GUI.Button(new Rect(Screen.width * 0.425f, Screen.height * 0.92f, Screen.width * 0.1f, Screen.height * 0.04f), "Jugar"))
 				{
 					currentMenu = "playnow";
 					playNowMode = true;
@@ -119,7 +119,7 @@ public class Menu_GUIES : MonoBehaviour
 					PlayerPrefs.SetInt("SpaceSelect", mySpaceSelect);
 					GuiObjetSelect.active = false;
 				}
-				GUI.Label(new Rect(((float)Screen.width) * 0.429f, ((float)Screen.height) * 0.2f, ((float)Screen.width) * 0.15f, ((float)Screen.height) * 0.3f), "Selecciona Nave");
+				GUI.Label(new Rect(Screen.width * 0.429f, Screen.height * 0.2f, Screen.width * 0.15f, Screen.height * 0.3f), "Selecciona Nave");
 			}
 		}
 	}
@@ -127,7 +127,7 @@ public class Menu_GUIES : MonoBehaviour
 	public virtual void playNowFunction()
 	{
 		// This relies on the game scene coming right after this menu in the build order.
-		Application.LoadLevel(checked(Application.loadedLevel + 1));
+		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 
 	public virtual void Main()

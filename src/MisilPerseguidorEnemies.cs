@@ -1,6 +1,5 @@
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class MisilPerseguidorEnemies : MonoBehaviour
@@ -17,15 +16,15 @@ public class MisilPerseguidorEnemies : MonoBehaviour
 	{
 		theScoreBoard = (scoreBoard) GameObject.Find("Generalscripts").GetComponent(typeof(scoreBoard));
 		_targets = GameObject.FindGameObjectsWithTag("Enemyone");
-		if (Extensions.get_length(_targets) > 0)
-			_target = _targets[Random.Range(0, Extensions.get_length(_targets))].transform;
+		if (_targets.Length > 0)
+			_target = _targets[Random.Range(0, _targets.Length)].transform;
 		myTransfrom = transform;
 		Invoke("DestroyNow", timeOut);
 	}
 
 	public virtual void Update()
 	{
-		if ((bool) _target)
+		if (_target)
 		{
 			pos = _target.position;
 			transform.Translate(Vector3.forward * Time.deltaTime * drivespeed);
@@ -58,11 +57,8 @@ public class MisilPerseguidorEnemies : MonoBehaviour
 
 	public virtual void AddScore()
 	{
-		checked
-		{
-			scoreBoard.kills++;
-			Bullet.Sprees++;
-		}
+		scoreBoard.kills++;
+		Bullet.Sprees++;
 	}
 
 	public virtual void DestroyNow()

@@ -16,7 +16,7 @@ public class MisillookTorretaHuman : MonoBehaviour
     public virtual void Start()
     {
         myTransfrom = transform;
-        Invoke("DestroyNow", (float)timeOut);
+        Invoke("DestroyNow", timeOut);
     }
     
     public virtual void OnTriggerEnter(Collider otherObject)
@@ -24,7 +24,7 @@ public class MisillookTorretaHuman : MonoBehaviour
         if (otherObject.tag == "Enemyone")
         {
             UnityEngine.Object.Instantiate(Explocionplanta, otherObject.transform.position, Quaternion.identity);
-            otherObject.collider.SendMessage("live", (object)300, SendMessageOptions.DontRequireReceiver);
+            otherObject.collider.SendMessage("live", 300, SendMessageOptions.DontRequireReceiver);
             UnityEngine.Object.Destroy(gameObject);
         }
     }

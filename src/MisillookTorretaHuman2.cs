@@ -17,7 +17,7 @@ public class MisillookTorretaHuman2 : MonoBehaviour
     public virtual void Start()
     {
         myTransfrom = transform;
-        Invoke("DestroyNow", (float)timeOut);
+        Invoke("DestroyNow", timeOut);
         CamaraMuro = GameObject.Find("CameraMuro");
     }
     

@@ -335,14 +335,14 @@ public class Playerscript : MonoBehaviour
             // RuntimeServices.op_Addition joins the text with the static Lives count, for example
             // "Lives: 3".
             GUI.Label(
-                new Rect(((float) Screen.width)*0.255f, (float) (Screen.height*0), (float) (Screen.width*10),
-                    (float) (Screen.height*10)), RuntimeServices.op_Addition("Lives: ", Playerscript.Lives));
+                new Rect(Screen.width*0.255f, Screen.height*0, Screen.width*10,
+                    Screen.height*10), RuntimeServices.op_Addition("Lives: ", Playerscript.Lives));
         }
         else
         {
             GUI.Label(
-                new Rect(((float) Screen.width)*0.255f, (float) (Screen.height*0), (float) (Screen.width*10),
-                    (float) (Screen.height*10)), RuntimeServices.op_Addition("Vidas: ", Playerscript.Lives));
+                new Rect(Screen.width*0.255f, Screen.height*0, Screen.width*10,
+                    Screen.height*10), RuntimeServices.op_Addition("Vidas: ", Playerscript.Lives));
         }
     }
 

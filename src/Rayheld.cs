@@ -17,7 +17,7 @@ public class Rayheld : MonoBehaviour
     {
         if (otherObject.tag == "Enemyone")
         {
-            otherObject.collider.SendMessage("live", (object)500, SendMessageOptions.DontRequireReceiver);
+            otherObject.collider.SendMessage("live", 500, SendMessageOptions.DontRequireReceiver);
             AddScore();
         }
         

@@ -59,10 +59,10 @@ public class scoreBoard : MonoBehaviour
 			{
 				alphaFadeValue = 1;
 			}
-			GUI.color = new Color((float)255, (float)255, (float)255, alphaFadeValue);
+			GUI.color = new Color(255, 255, 255, alphaFadeValue);
 			// This is scheduled on every call while fading, and whichever call fires first clears
 			// the flag.
-			Invoke("notite", (float)5);
+			Invoke("notite", 5);
 		}
 		if (IdiomaSelect == 1)
 		{
@@ -75,7 +75,7 @@ public class scoreBoard : MonoBehaviour
 		scoreText += kills.ToString() + "\n";
 		// The box is 175 wide and starts 185 from the right edge, so on an 800-wide screen it
 		// begins at x = 615.
-		GUILayout.BeginArea(new Rect((float)checked(Screen.width - 185), (float)20, (float)175, (float)scoreBoardHeight));
+		GUILayout.BeginArea(new Rect(Screen.width - 185, 20, 175, scoreBoardHeight));
 		GUILayout.Box(scoreText);
 		GUILayout.EndArea();
 	}
@@ -100,7 +100,7 @@ public class scoreBoard : MonoBehaviour
 		int newScore = score;
 		string newName = name;
 		// loop through all scores
-		for (int i = 0; i < 10; i = checked(i + 1))
+		for (int i = 0; i < 10; i = i + 1)
 		{
 			if (PlayerPrefs.HasKey(i + "HScore"))
 			{

@@ -9,9 +9,9 @@ public class shainaShoot : MonoBehaviour
     {
     }
 
-    public GameObject Bala = default(GameObject);
+    public GameObject Bala;
 
-    public GameObject Plantas = default(GameObject);
+    public GameObject Plantas;
 
     public IEnumerator Shoot()
     {

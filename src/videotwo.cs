@@ -16,9 +16,9 @@ public class videotwo : MonoBehaviour
 
     public static bool ok;
 
-    public MovieTexture Video = default(MovieTexture);
+    public MovieTexture Video;
 
-    public MovieTexture VideoENG = default(MovieTexture);
+    public MovieTexture VideoENG;
 
     public int levelToLoad;
 
@@ -26,13 +26,13 @@ public class videotwo : MonoBehaviour
 
     public int IdiomaSelect;
 
-    public AudioClip audioESP = default(AudioClip);
+    public AudioClip audioESP;
 
-    public AudioClip audioENG = default(AudioClip);
+    public AudioClip audioENG;
 
-    public Texture2D blackTexture = default(Texture2D);
+    public Texture2D blackTexture;
 
-    public Texture2D blackTextureENG = default(Texture2D);
+    public Texture2D blackTextureENG;
 
     public virtual void Start()
     {
@@ -111,7 +111,7 @@ public class videotwo : MonoBehaviour
             if (Input.anyKey)
             {
                 videotwo.ok = false;
-                Application.LoadLevel(checked(Application.loadedLevel + 1));
+                Application.LoadLevel(Application.loadedLevel + 1);
             }
         }
     }

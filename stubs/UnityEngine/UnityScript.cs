@@ -5,11 +5,6 @@ using Boo.Lang.Runtime;
 
 namespace UnityScript.Lang
 {
-    public static class Extensions
-    {
-        public static int get_length(Array a) { return a.Length; }
-    }
-
     public static class UnityRuntimeServices
     {
         public static object Invoke(object target, string name, object[] args, Type scriptBaseType)
