@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J10: the bosses, laid into the example's level 4.</summary>
+/// <summary>The bosses, laid into the example's level 4.</summary>
 public class BossTests
 {
     [Fact]

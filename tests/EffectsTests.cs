@@ -13,7 +13,7 @@ public class EffectsTests
     }
 }
 
-/// <summary>J18: the other ship control, in a scene of its own.</summary>
+/// <summary>The other ship control, in a scene of its own.</summary>
 public class OtherShipTests
 {
     static playaernave Ship(TipodeMove mode)
@@ -107,7 +107,7 @@ public class OtherShipTests
     }
 }
 
-/// <summary>J19: the scene effects, each in a scene of its own.</summary>
+/// <summary>The scene effects, each in a scene of its own.</summary>
 public class SceneEffectTests
 {
     [Fact]

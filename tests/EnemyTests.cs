@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J9: the enemy kinds, laid into the example's level 4.</summary>
+/// <summary>The enemy kinds, laid into the example's level 4.</summary>
 public class EnemyTests
 {
     // The kinds that turn themselves about y (quat.y = 180) move forward on a negative speed.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J11 and J12: enemy fire and its shots; allies, plants and the ice wall, in the example's level 4.</summary>
+/// <summary>Enemy fire and its shots; allies, plants and the ice wall, in the example's level 4.</summary>
 public class FireTests
 {
     [Fact]

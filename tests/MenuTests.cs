@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1 to J4: intro, language, main menu, story, name and ship, through the example's levels.</summary>
+/// <summary>Intro, language, main menu, story, name and ship, through the example's levels.</summary>
 public class MenuTests
 {
     [Fact]

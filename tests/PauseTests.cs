@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J15 to J17: pause, game over and the final score, through the example's levels 4 and 5.</summary>
+/// <summary>Pause, game over and the final score, through the example's levels 4 and 5.</summary>
 public class PauseTests
 {
     static void GameOver()

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J5 to J8: flying, shooting, damage and respawn, abilities, score and medals, on the example's level 4.</summary>
+/// <summary>Flying, shooting, damage and respawn, abilities, score and medals, on the example's level 4.</summary>
 public class PlayerTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J13 and J14: level progress and dialogues, in the example's level 4.</summary>
+/// <summary>Level progress and dialogues, in the example's level 4.</summary>
 public class ProgressTests
 {
     static TerrainMove Terrain { get { return GameObject.Find("Terrain").GetComponent<TerrainMove>(); } }
