@@ -933,9 +933,8 @@ public class DialogueManager : MonoBehaviour
 
     public virtual void AddText(string newText)
     {
-        DialogueManager self_ = this;
-        self_.word = newText;
-        self_.StartCoroutine_Auto(self_.TypeText(self_.word));
+        this.word = newText;
+        this.StartCoroutine_Auto(this.TypeText(this.word));
     }
 
     private IEnumerator TypeText(string compareWord)
