@@ -293,13 +293,13 @@ public class Playerscript : MonoBehaviour
     /// and re-arms the MedalManager one-shot flags. Example: at hp 0.15, a 0.1 projectile hit
     /// leaves 0.05, and a second hit takes it to -0.05 and starts Respawn.
     /// </summary>
-    public virtual void ApplyDamage(float info)
+    public virtual void ApplyDamage(float damage)
     {
         if (this.invincible)
         {
             return;
         }
-        this.hp -= info;
+        this.hp -= damage;
         Bullet.Sprees = 0;
         MedalManager.OnceSpree = true;
         MedalManager.OnceKillingFrenzy = true;
@@ -456,8 +456,7 @@ public class Playerscript : MonoBehaviour
             // raised if it has no such method.
             otherObject.collider.SendMessage("SetPositionAndSpeed", SendMessageOptions.DontRequireReceiver);
             this.StartCoroutine(this.ChangeColor());
-            float info = 0.1f;
-            this.ApplyDamage(info);
+            this.ApplyDamage(0.1f);
             // Plays the camera's temblor animation once as a shake; the camera needs an Animation
             // component with that clip.
             this.cam1.animation.CrossFade("temblor");
@@ -470,8 +469,7 @@ public class Playerscript : MonoBehaviour
             this.trials.SetActiveRecursively(false);
             otherObject.collider.SendMessage("SetPositionAndSpeed", SendMessageOptions.DontRequireReceiver);
             this.StartCoroutine(this.ChangeColor());
-            float info2 = 1f;
-            this.ApplyDamage(info2);
+            this.ApplyDamage(1f);
             this.Invoke("ActiveTrials", 0.5f);
             this.cam1.animation.CrossFade("temblor");
             this.cam1.animation.wrapMode = WrapMode.Once;
@@ -484,8 +482,7 @@ public class Playerscript : MonoBehaviour
         {
             this.StartCoroutine(this.ChangeColor());
             this.StartCoroutine(this.ChangeSpeed());
-            float info3 = 0.1f;
-            this.ApplyDamage(info3);
+            this.ApplyDamage(0.1f);
             this.cam1.animation.CrossFade("temblor");
             this.cam1.animation.wrapMode = WrapMode.Once;
             this._once = false;
