@@ -92,12 +92,6 @@ public class playaernave : MonoBehaviour
             var moveY = Input.GetAxisRaw("Vertical")*NaveSpeedUp*Time.deltaTime;
             if (uno)
             {
-                var rotation = transform.rotation;
-                rotation.x = 0f;
-                transform.rotation = rotation;
-                rotation = transform.rotation;
-                rotation.y = 0f;
-                transform.rotation = rotation;
                 transform.rotation = Quaternion.Euler(0f, 0f, 180f);
                 uno = false;
             }
